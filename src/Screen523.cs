@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// Swings the treasure box lid open over about 0.3 seconds, then offers the sundial rod.
+/// </summary>
+public class Screen523 : MonoBehaviour {
+	public GameObject m_GetItemButtonObj;
+	GameObject m_HakoNoFutaObj;
+	GameObject m_GridObj;
+	float m_Timer;
+	bool m_OnOpen;
+	Vector3 m_PosBK;
+	Quaternion m_RotationBK;
+	// Use this for initialization
+	void Start () {
+		m_GetItemButtonObj.SetActive(false);
+		
+		GameObject objP = GameObject.FindWithTag("RoomController");
+		m_HakoNoFutaObj = objP.transform.Find("takarabako_futa").gameObject;
+		m_GridObj = objP.transform.Find("takarabako_futa_GRID").gameObject;
+
+		GameObject panelWallObj = GameObject.FindWithTag("PanelWall");
+		// The move buttons stay hidden while the lid is turning and come back when it stops.
+		panelWallObj.SendMessage("UnDispMoveButton");
+
+		GameObject audioMixerConObj = GameObject.FindWithTag("AudioMixerController");
+		audioMixerConObj.SendMessage("PlayOpenBoxSound");
+
+		// The lid's pose is saved here so OnDestroy can reset the shared room object when this
+		// screen closes.
+		m_PosBK = m_HakoNoFutaObj.transform.localPosition;
+		m_RotationBK = m_HakoNoFutaObj.transform.localRotation;
+
+		m_OnOpen = true;
+	}
+
+	void OnDestroy()
+	{
+		m_HakoNoFutaObj.transform.localPosition = m_PosBK;
+		m_HakoNoFutaObj.transform.localRotation = m_RotationBK;
+	}
+
+	// Update is called once per frame
+	void Update () {
+		if(m_OnOpen) {
+			m_Timer += Time.deltaTime;
+			// The lid turns 210 degrees per second, so about 63 degrees in 0.3 seconds; the exact
+			// angle varies with frame timing.
+			m_HakoNoFutaObj.transform.RotateAround(m_GridObj.transform.localPosition, -transform.forward, 70.0f * Time.deltaTime * 3.0f);
+			if(m_Timer >= 0.3f) {
+				m_OnOpen = false;
+				m_GetItemButtonObj.SetActive(true);
+
+				GameObject panelWallObj = GameObject.FindWithTag("PanelWall");
+				panelWallObj.SendMessage("DispMoveButton");
+			}
+		}
+	}
+
+	public void OnGetItemButton()
+	{
+		// The rod is given only while it is not held, and it cannot be taken again after it has
+		// been used.
+		if(ApplicationController.itemInfo[Const.Item.HIDOKEI_BO] == Const.ItemInfo.NO_ITEM) {
+			GameObject gameConObj = GameObject.FindWithTag("GameController");
+			gameConObj.SendMessage("GetItem", Const.Item.HIDOKEI_BO);
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty class body; it neither stores data nor reacts.
+/// </summary>
+public class ShikakeSuji : MonoBehaviour {}
