@@ -224,8 +224,101 @@ public static class Const
 		/// Snow levels set through ApplicationController.snow; the hint scripts set them and then
 		/// call DispSnow to refresh the globe.
 		/// </summary>
-		public static readonly int HARE = 0;
-		public static readonly int YUKI = 1;
-		public static readonly int ARASHI = 2;
+		public const int HARE = 0;
+		public const int YUKI = 1;
+		public const int ARASHI = 2;
+	}
+    //=============================================================================
+	//	スクリーン番号
+    //=============================================================================
+    public static class ScreenNo
+    {
+		public const int SCREEN_100 = 100;
+		public const int SCREEN_110 = 110;
+		public const int SCREEN_111 = 111;
+		public const int SCREEN_112 = 112;
+		public const int SCREEN_113 = 113;
+		public const int SCREEN_114 = 114;
+		public const int SCREEN_120 = 120;
+		public const int SCREEN_121 = 121;
+		public const int SCREEN_122 = 122;
+		public const int SCREEN_125 = 125;
+		public const int SCREEN_130 = 130;
+		public const int SCREEN_131 = 131;
+		public const int SCREEN_132 = 132;
+		public const int SCREEN_133 = 133;
+		public const int SCREEN_140 = 140;
+		public const int SCREEN_141 = 141;
+		public const int SCREEN_199 = 199;
+		public const int SCREEN_200 = 200;
+		public const int SCREEN_210 = 210;
+		public const int SCREEN_220 = 220;
+		public const int SCREEN_299 = 299;
+		public const int SCREEN_300 = 300;
+		public const int SCREEN_310 = 310;
+		public const int SCREEN_320 = 320;
+		public const int SCREEN_321 = 321;
+		public const int SCREEN_322 = 322;
+		public const int SCREEN_399 = 399;
+		public const int SCREEN_400 = 400;
+		public const int SCREEN_410 = 410;
+		public const int SCREEN_411 = 411;
+		public const int SCREEN_412 = 412;
+		public const int SCREEN_413 = 413;
+		public const int SCREEN_414 = 414;
+		public const int SCREEN_415 = 415;
+		public const int SCREEN_420 = 420;
+		public const int SCREEN_421 = 421;
+		public const int SCREEN_422 = 422;
+		public const int SCREEN_423 = 423;
+		public const int SCREEN_424 = 424;
+		public const int SCREEN_425 = 425;
+		public const int SCREEN_499 = 499;
+		public const int SCREEN_500 = 500;
+		public const int SCREEN_510 = 510;
+		public const int SCREEN_511 = 511;
+		public const int SCREEN_512 = 512;
+		public const int SCREEN_520 = 520;
+		public const int SCREEN_521 = 521;
+		public const int SCREEN_522 = 522;
+		public const int SCREEN_523 = 523;
+		public const int SCREEN_524 = 524;
+		public const int SCREEN_526 = 526;
+		public const int SCREEN_527 = 527;
+		public const int SCREEN_528 = 528;
+		public const int SCREEN_530 = 530;
+		public const int SCREEN_531 = 531;
+		public const int SCREEN_532 = 532;
+		public const int SCREEN_540 = 540;
+		public const int SCREEN_541 = 541;
+		public const int SCREEN_550 = 550;
+		public const int SCREEN_560 = 560;
+		public const int SCREEN_561 = 561;
+		public const int SCREEN_599 = 599;
+		public const int SCREEN_600 = 600;
+		public const int SCREEN_610 = 610;
+		public const int SCREEN_611 = 611;
+		public const int SCREEN_612 = 612;
+		public const int SCREEN_620 = 620;
+		public const int SCREEN_621 = 621;
+		public const int SCREEN_630 = 630;
+		public const int SCREEN_699 = 699;
+		public const int SCREEN_700 = 700;
+		public const int SCREEN_711 = 711;
+		public const int SCREEN_712 = 712;
+		public const int SCREEN_799 = 799;
+		public const int SCREEN_800 = 800;
+		public const int SCREEN_810 = 810;
+		public const int SCREEN_899 = 899;
+		public const int SCREEN_900 = 900;
+		public const int SCREEN_910 = 910;
+		public const int SCREEN_920 = 920;
+		public const int SCREEN_930 = 930;
+		public const int SCREEN_931 = 931;
+		public const int SCREEN_932 = 932;
+		public const int SCREEN_999 = 999;
+		// ネズミが見える屋根裏の画面（北・東）
+		public const int MACHI_KITA = 600;
+		public const int MACHI_HIGASHI = 630;
 	}
 }

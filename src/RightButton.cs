@@ -15,7 +15,7 @@ public class RightButton : MonoBehaviour {
 
     public void OnRightButton()
     {
-        GameObject.FindWithTag("GameController").SendMessage("RightButtonProc");
+        GameObject.FindWithTag("PanelWall").SendMessage("OnRightButton");
     }
 
     /// <summary>

@@ -120,7 +120,7 @@ public class SnowglobeController : MonoBehaviour
 		
 		switch(ApplicationController.snow)
 		{
-			case (int)Const.SnowInfo.SNOW:
+			case Const.Snow.YUKI:
 				#region 雪を降らす
 				
 				Transform _eff_snow = PoolManager.Pools["Effect"].prefabs["EFF_Snowglobe_Snow"];
@@ -136,7 +136,7 @@ public class SnowglobeController : MonoBehaviour
 
 				#endregion
 				break;
-			case (int)Const.SnowInfo.SNOWSTORM:
+			case Const.Snow.ARASHI:
 				#region 吹雪を降らす
 				
 				Transform _eff_snowstorm = PoolManager.Pools["Effect"].prefabs["EFF_Snowglobe_SnowStorm"];

@@ -43,7 +43,7 @@ public class ZoomItemBoard : MonoBehaviour {
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE44);
 
 			//move event is action(21 9 aspect only)
-			if(ApplicationController.nowScreenNo == Const.Screen.S620){
+			if(ApplicationController.nowScreenNo == Const.ScreenNo.SCREEN_620){
 				// The screen change is deferred until the board closes.
 				m_OnMoveScreen621 = true;
 			}
@@ -116,7 +116,7 @@ public class ZoomItemBoard : MonoBehaviour {
 			//move screen
 			if(m_OnMoveScreen621 == true){
 				// Runs after the menu is restored and before this board is destroyed.
-				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton" , Const.Screen.S621);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton" , Const.ScreenNo.SCREEN_621);
 			}
 
 			Destroy(this.gameObject);
