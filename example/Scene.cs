@@ -234,6 +234,7 @@ public partial class Scene
 	partial void BuildHints();
 	partial void BuildEnding();
 	partial void ConfigureFloor1(int no, GameObject screen);
+	partial void ConfigureFloor1b(int no, GameObject screen);
 	partial void ConfigureFloor2(int no, GameObject screen);
 
 	//=============================================================================
@@ -266,7 +267,9 @@ public partial class Scene
 		sc.m_Camera919FieldOfView = cam.cameraFOV;
 		Type script = typeof(UIController).Assembly.GetType("Screen" + no);
 		if (script != null) Add(g, script);
-		if (no < 600) ConfigureFloor1(no, g); else ConfigureFloor2(no, g);
+		ConfigureFloor1(no, g);
+		ConfigureFloor1b(no, g);
+		ConfigureFloor2(no, g);
 		return g;
 	}
 
