@@ -80,6 +80,7 @@ public partial class Scene
 		sb.AppendLine("events on: " + string.Join(" ", Enumerable.Range(0, ApplicationController.eventInfo.Length).Where(i => ApplicationController.eventInfo[i] == Const.EventInfo.ON)));
 		sb.AppendLine("snow " + ApplicationController.snow + "  snow effects " + effects.Spawned().Count(t => t.CompareTag("EFFSnow"))
 			+ "  fire " + effects.Spawned().Count(t => t.CompareTag("EFFFire")) + "  banner " + (ADGUnitySDK.bannerShown ? "on" : "off"));
+		sb.AppendLine("texts: " + string.Join(" | ", UnityEngine.Object.FindObjectsOfType<AutoLocalization.LocalizedText>().Select(t => t.GetComponent<Text>().text)));
 		IReadOnlyList<string> lines = Debug.Lines;
 		for (int i = Math.Max(m_LogShown, lines.Count - 10); i < lines.Count; i++) sb.AppendLine("log: " + lines[i]);
 		m_LogShown = lines.Count;
