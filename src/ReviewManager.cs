@@ -26,5 +26,6 @@ public class ReviewManager : SingletonMonoBehaviour<ReviewManager>
 
 	public void RequestReview()
 	{
+		StoreReview.RequestReview();
 	}
 }

@@ -22,6 +22,8 @@ namespace UnityEngine
 		/// <summary>Clears every object and the clock: a fresh scene.</summary>
 		public static void Reset()
 		{
+			// The old scene's objects are gone: they compare equal to null, as after a scene load.
+			foreach (GameObject g in GameObject.s_All) foreach (Object o in g.m_Components.Append<Object>(g)) o.m_Destroyed = true;
 			GameObject.s_All.Clear();
 			s_DestroyQueue.Clear();
 			s_Coroutines.Clear();

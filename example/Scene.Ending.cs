@@ -1,0 +1,19 @@
+// The host's part: the escape ending. The clear screen's scripts on the objects Scene.cs makes
+// (ClearObj with its Arabic text switch, ClearButtonObj, ShareButton, the banner buttons), the
+// ReviewManager singleton, and the share image the game loads from Resources.
+using UnityEngine;
+
+public partial class Scene
+{
+	partial void BuildEnding()
+	{
+		Add(ui.m_ClearObj, typeof(ClearObj));
+		Add(ui.m_ClearButtonObj, typeof(ClearButtonObj));
+		Make("ShareButton", ui.m_ClearObj.transform, typeof(ShareButton));
+		Add<MyAdsBannerButton>(ui.m_ClearMyAdsBannerButtonObj).m_onKomorebi = true;
+		Add(ui.m_BrarodexBannerButtonObj, typeof(BrarodexBannerButton));
+		Add(Make("BrarodexButton", ui.m_ClearObj.transform), typeof(BrarodexButton));
+		Make("ReviewManager", null, typeof(ReviewManager));
+		Resources.Add("Share/shareImage", new Texture2D { name = "shareImage" });
+	}
+}
