@@ -222,6 +222,7 @@ public partial class Scene
 		app.m_DebugObj = Make("Debug", canvas);
 		app.m_DebugFPSText = Make("DebugFPSText", app.m_DebugObj.transform, typeof(Text)).GetComponent<Text>();
 		app.m_DebugScreenText = Make("DebugScreenText", app.m_DebugObj.transform, typeof(Text)).GetComponent<Text>();
+		Make("DispButtonAreaButton", app.m_DebugObj.transform, typeof(DispButtonAreaButton));
 
 		Fill(ui);
 	}

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI package (UnityEngine.UI): Image, Text, Button, CanvasScaler keep the
+// Stand-in for Unity's UI package (UnityEngine.UI): Image, Text, Button, Slider, CanvasScaler keep the
 // values the scripts set; a button's click is the host's `tap` command.
 namespace UnityEngine.UI
 {
@@ -20,6 +20,11 @@ namespace UnityEngine.UI
 	public class Button : Behaviour
 	{
 		public bool interactable = true;
+	}
+
+	public class Slider : Behaviour
+	{
+		public float value;
 	}
 
 	public class CanvasScaler : Behaviour
