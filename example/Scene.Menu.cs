@@ -1,6 +1,7 @@
 // The host's part: the menu, sound, new-game confirm and how-to-play board prefabs, and the title
-// menu's how-to-play button. Text objects are named after the localized key they show.
+// menu's how-to-play button, with their localized texts.
 using System;
+using AutoLocalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -8,12 +9,12 @@ public partial class Scene
 {
 	partial void BuildMenuBoards()
 	{
-		Make("HowToPlayButton", ui.m_TitleMenuButtonObj.transform, typeof(HowToPlayButton));
+		Localized(Make("HowToPlayButton", ui.m_TitleMenuButtonObj.transform, typeof(HowToPlayButton)).transform, "Text", LocalizedTextKey.BtnHowToPlay);
 
 		// メニュー: how-to-play, language, sound; debug save and load (shown in debug builds)
 		GameObject menu = Board("MenuBoard", "Menu");
-		Make("HowToPlayButton", menu.transform, typeof(HowToPlayButton));
-		Make("LanguageButton", menu.transform, typeof(LanguageButton));
+		Localized(Make("HowToPlayButton", menu.transform, typeof(HowToPlayButton)).transform, "Text", LocalizedTextKey.BtnHowToPlay);
+		Localized(Make("LanguageButton", menu.transform, typeof(LanguageButton)).transform, "Text", LocalizedTextKey.Language);
 		GameObject music = Make("MenuMusicButton", menu.transform);
 		music.tag = "MenuMusicButton";
 		Add(music, typeof(MenuMusicButton));
@@ -39,8 +40,8 @@ public partial class Scene
 		for (int n = 1; n <= 5; n++) {
 			GameObject page = Make("Page" + n, how.transform, n == 1 ? typeof(HowToPlayPage1) : typeof(HowToPlayPage));
 			Transform text = page.GetComponent<HowToPlayPage>().m_LocalizeObj.transform;
-			Make("HelpTitle" + n + "Text", text, typeof(Text));
-			Make("HelpTips" + n + "Text", text, typeof(Text));
+			Localized(text, "HelpTitle" + n + "Text", (LocalizedTextKey)Enum.Parse(typeof(LocalizedTextKey), "HelpTitle" + n));
+			Localized(text, "HelpTips" + n + "Text", (LocalizedTextKey)Enum.Parse(typeof(LocalizedTextKey), "HelpTips" + n));
 			page.SetActive(n == 1);
 			typeof(HowToPlayBoard).GetField("m_Page" + n + "Obj").SetValue(howBoard, page);
 		}
@@ -51,7 +52,7 @@ public partial class Scene
 	GameObject Board(string name, params string[] texts)
 	{
 		GameObject g = Make(name, prefabs, typeof(RectTransform));
-		foreach (string key in texts) Make(key + "Text", g.transform, typeof(Text));
+		foreach (string key in texts) Localized(g.transform, key + "Text", (LocalizedTextKey)Enum.Parse(typeof(LocalizedTextKey), key));
 		return g;
 	}
 }
