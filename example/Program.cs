@@ -1,5 +1,6 @@
 // The start: builds the scene, launches to the title, then reads typed commands from standard
-// input, one a line (see README). Options: --prefs FILE, --debug, --lang LANGUAGE, --screen WxH.
+// input, one a line (see README). Options: --prefs FILE, --debug, --no-ads, --lang LANGUAGE,
+// --screen WxH.
 using System;
 using UnityEngine;
 
@@ -12,6 +13,7 @@ public static class Program
 			switch (args[i]) {
 				case "--prefs": o.prefsPath = args[++i]; break;
 				case "--debug": o.debugBuild = true; break;
+				case "--no-ads": GoogleMobileAds.Api.AdStandIn.failLoads = true; break;
 				case "--lang": o.language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), args[++i], true); break;
 				case "--screen":
 					string[] wh = args[++i].Split('x');

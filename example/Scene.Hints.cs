@@ -2,6 +2,7 @@
 // a hint prefab per puzzle, the answer board with its answer prefabs.
 using System;
 using System.Linq;
+using AutoLocalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -26,6 +27,15 @@ public partial class Scene
 		ui.m_WatchAdsBoardPrefab = Make("WatchAdsBoard", prefabs, typeof(RectTransform), typeof(WatchAdsBoard));
 		ui.m_WatchAdsAnswerBoardPrefab = Make("WatchAdsAnswerBoard", prefabs, typeof(RectTransform), typeof(WatchAdsAnswerBoard));
 		ui.m_ErrorAdsBoardPrefab = Make("ErrorMovieAdBoard", prefabs, typeof(RectTransform), typeof(ErrorMovieAdBoard));
+		WatchAdsBoard ads = ui.m_WatchAdsBoardPrefab.GetComponent<WatchAdsBoard>();
+		Localize(ads.m_TextObj, LocalizedTextKey.WatchAds);
+		Localize(ads.m_NetTextObj, LocalizedTextKey.AdsInternet);
+		WatchAdsAnswerBoard answerAds = ui.m_WatchAdsAnswerBoardPrefab.GetComponent<WatchAdsAnswerBoard>();
+		Localize(answerAds.m_TextObj, LocalizedTextKey.WatchAds);
+		Localize(answerAds.m_NetTextObj, LocalizedTextKey.AdsInternet);
+		ErrorMovieAdBoard error = ui.m_ErrorAdsBoardPrefab.GetComponent<ErrorMovieAdBoard>();
+		Localize(error.m_Text1Obj, LocalizedTextKey.AdsError);
+		Localize(error.m_Text2Obj, LocalizedTextKey.TryAgain);
 		for (int i = 1; i <= 10; i++) Ensure(room.transform, "hako_can_futaGRP/hako_can_button" + i);
 
 		var answers = AnswerPages.Split(' ').Select(Pages).ToArray();
@@ -63,7 +73,7 @@ public partial class Scene
 		Ensure(g.transform, "HintRightButton/RightImageObj/Image").parent.parent.gameObject.AddComponent<HintRightButton>();
 		Ensure(g.transform, "HintLeftButton/LeftImageObj").parent.gameObject.AddComponent<HintLeftButton>();
 		Ensure(g.transform, "HintCloseButton/CloseImage").parent.gameObject.AddComponent<HintCloseButton>();
-		if (kind == "Hint") Ensure(g.transform, "HintAnswerButton/AnswerImageObj").parent.gameObject.AddComponent<HintAnswerButton>();
+		if (kind == "Hint") Localized(Ensure(g.transform, "HintAnswerButton/AnswerImageObj").parent.gameObject.AddComponent<HintAnswerButton>().transform, "Text", LocalizedTextKey.Answer);
 		T c = (T)g.AddComponent(typeof(T).Assembly.GetType(kind + no) ?? typeof(T));
 		GameObject[] pages = screens.Select((s, i) => Make("Page" + (i + 1), g.transform, typeof(Image))).ToArray();
 		foreach (GameObject page in pages) {
