@@ -16,14 +16,12 @@ public class MenuTests : GameTest
 	public void NewGameOverASaveAsksThenResetsEventsAndItems()
 	{
 		Scene s = NewGame();
-		s.Tap("ScreenButton120", "OnScreenButton");
-		s.Tap("ScreenButton125", "OnScreenButton");
+		s.Tap("PanelWall", "OnLeftButton");
+		s.Tap("ScreenButton550", "OnScreenButton");
 		s.Wait(1f);
-		s.Tap("Screen125", "OnGetItemButton");
+		s.Tap("Screen550", "OnGetItemButton");
 		s.Tap("PanelWall", "OnBackButton");
-		s.Wait(0.2f);
-		s.Tap("PanelWall", "OnBackButton");
-		s.Wait(0.2f);
+		s.Tap("PanelWall", "OnRightButton");
 		s.Tap("ScreenButton130", "OnScreenButton");
 		s = Relaunch();
 		s.Tap("TitleButton", "OnMoveButton");
@@ -41,7 +39,7 @@ public class MenuTests : GameTest
 		s = Relaunch();
 		Assert.True(Scene.Find("LoadGameButton") != null);
 		Assert.Equal(Const.EventInfo.OFF, ApplicationController.eventInfo[Const.Event.SHIKAKE6]);
-		Assert.Equal(Const.ItemInfo.NO_ITEM, ApplicationController.itemInfo[Const.Item.KAIHEI_BO]);
+		Assert.Equal(Const.ItemInfo.NO_ITEM, ApplicationController.itemInfo[Const.Item.MATCH]);
 	}
 
 	[Fact]
