@@ -633,6 +633,8 @@ public class Nezumi : MonoBehaviour
 		GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");
 		
 		StopSleep();
+		// As in the coin trade: an awake mouse must not fall asleep holding the figure.
+		m_OnSleepTimer = false;
 		
 		m_KikoriObj.SetActive(true);
 		gameObject.transform.localPosition = new Vector3(1.512f, 4.643f, 2.67f);

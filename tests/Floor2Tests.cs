@@ -96,6 +96,8 @@ public class Floor2Tests : GameTest
 	public void GlassesFilled3412UnlockAndTheMouseBringsAFigure()
 	{
 		Scene s = Continue(new[] { Const.Event.SHIKAKE29, Const.Event.SHIKAKE30, Const.Event.SHIKAKE32, Const.Event.SHIKAKE44 }, Const.Item.CHAMPAGNE_OPEN);
+		s.Touch("Nezumi");
+		s.Wait(2.5f);						// awake: it lies down again 10 s later
 		s.Tap("ScreenButton620", "OnScreenButton");
 		Assert.Equal(621, ApplicationController.nowScreenNo);
 		Taps(s, "Screen621", 1);
@@ -110,7 +112,7 @@ public class Floor2Tests : GameTest
 		Assert.True(On(Const.Event.SHIKAKE31));
 		Assert.Equal("UnlockSprite", s.ui.m_LockImageObj.GetComponent<UnityEngine.UI.Image>().sprite.name);
 		Assert.Equal(Const.ItemInfo.DELETE_ITEM, Info(Const.Item.CHAMPAGNE_OPEN));
-		s.Wait(4.5f);
+		s.Wait(10f);						// brought the figure, not asleep holding it
 		s.Tap("PanelWall", "OnBackButton");
 		s.Touch("Nezumi");
 		Assert.True(On(Const.Event.SHIKAKE45));
