@@ -174,7 +174,7 @@ public partial class Scene
 		// パネル
 		GameObject pw = Tagged("PanelWall", null);
 		panelWall = pw.AddComponent<PanelWall>();
-		panelWall.m_PanelWallCanvasParent = (RectTransform)Make("PanelWallCanvas", ui.m_GameObj.transform).transform;
+		panelWall.m_PanelWallCanvasParent = (RectTransform)Make("PanelWallCanvas", canvas).transform;
 		panelWall.m_LeftButtonObj = Make("LeftButton", ui.m_MoveButtonObj.transform);
 		panelWall.m_RightButtonObj = Make("RightButton", ui.m_MoveButtonObj.transform);
 		Add(panelWall.m_RightButtonObj, typeof(RightButton));
