@@ -6,23 +6,6 @@ using Xunit;
 /// 210, colours 321/322, fireplace bricks and the drawer 125.</summary>
 public class Floor1Tests : GameTest
 {
-	/// <summary>A saved game with these events on and these items held (slots in order), continued.</summary>
-	Scene Continue(int[] events, params int[] items)
-	{
-		Launch();
-		char[] ev = new string('0', 50).ToCharArray(), it = new string('0', 20).ToCharArray();
-		foreach (int e in events) ev[e] = '1';
-		foreach (int i in items) it[i] = '1';
-		PlayerPrefs.SetInt(Const.PlayerPrefsKey.SaveGameOn, Const.SaveGame.DATA_ARI);
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.EventInfo, new string(ev));
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.ItemInfo, new string(it));
-		for (int i = 0; i < items.Length; i++) PlayerPrefs.SetInt("Item" + (i + 1), items[i]);
-		Scene s = Relaunch();
-		s.Tap("LoadGameButton", "OnLoadGameButton");
-		s.Wait(0.5f);
-		return s;
-	}
-
 	static void Go(Scene s, params int[] screens) { foreach (int n in screens) s.Tap("ScreenButton" + n, "OnScreenButton"); }
 	static bool On(int e) { return ApplicationController.eventInfo[e] == Const.EventInfo.ON; }
 	static void Presses(Scene s, string screen, string method, int times) { for (int i = 0; i < times; i++) { s.Tap(screen, method); s.Wait(0.2f); } }

@@ -6,27 +6,6 @@ using Xunit;
 /// 520-528, photo 541, drawers 550/561.</summary>
 public class Floor1bTests : GameTest
 {
-	/// <summary>Continues a saved game with these events on and these items held, one a slot
-	/// (items that come from other floors' puzzles).</summary>
-	Scene Continue(int[] events, params int[] items)
-	{
-		PlayerPrefs.path = m_Prefs;
-		char[] ev = new string('0', 50).ToCharArray(), it = new string('0', 20).ToCharArray();
-		foreach (int e in events) ev[e] = '1';
-		for (int i = 0; i < items.Length; i++) {
-			it[items[i]] = '1';
-			PlayerPrefs.SetInt("Item" + (i + 1), items[i]);
-		}
-		PlayerPrefs.SetInt(Const.PlayerPrefsKey.SaveGameOn, 1);
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.EventInfo, new string(ev));
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.ItemInfo, new string(it));
-		PlayerPrefs.Save();
-		Scene s = Launch();
-		s.Tap("LoadGameButton", "OnLoadGameButton");
-		s.Wait(0.5f);
-		return s;
-	}
-
 	static void Taps(Scene s, string obj, params string[] methods) { foreach (string m in methods) s.Tap(obj, m); }
 	static string[] Times(string method, int n) { return Enumerable.Repeat(method, n).ToArray(); }
 	static bool On(int e) { return ApplicationController.eventInfo[e] == Const.EventInfo.ON; }

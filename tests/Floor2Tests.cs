@@ -1,31 +1,15 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Job 10, floor 2: 611/612, the zoom board's champagne, 621, 711/712, 910, 930-932, the mouse.</summary>
 public class Floor2Tests : GameTest
 {
-	/// <summary>Continues a save (the game's own keys and format) with the ladder up (SHIKAKE20) and
-	/// these events on and items held, then climbs to 600.</summary>
-	Scene Continue(int[] events, params int[] items)
+	/// <summary>Continues a save with the ladder up (SHIKAKE20) and these events on and items held,
+	/// then climbs to 600.</summary>
+	Scene Climb(int[] events, params int[] items)
 	{
-		PlayerPrefs.path = m_Prefs;
-		char[] ev = new string('0', 50).ToCharArray(), it = new string('0', 20).ToCharArray();
-		ev[Const.Event.SHIKAKE20] = '1';
-		foreach (int e in events) ev[e] = '1';
-		string[] keys = { Const.PlayerPrefsKey.Item1, Const.PlayerPrefsKey.Item2, Const.PlayerPrefsKey.Item3,
-			Const.PlayerPrefsKey.Item4, Const.PlayerPrefsKey.Item5, Const.PlayerPrefsKey.Item6 };
-		for (int i = 0; i < keys.Length; i++) {
-			int n = i < items.Length ? items[i] : 99;
-			PlayerPrefs.SetInt(keys[i], n);
-			if (n != 99) it[n] = '1';
-		}
-		PlayerPrefs.SetInt(Const.PlayerPrefsKey.SaveGameOn, Const.SaveGame.DATA_ARI);
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.EventInfo, new string(ev));
-		PlayerPrefs.SetString(Const.PlayerPrefsKey.ItemInfo, new string(it));
-		PlayerPrefs.Save();
-		Scene s = Launch();
-		s.Tap("LoadGameButton", "OnLoadGameButton");
-		s.Wait(0.5f);
+		Scene s = Continue(events.Append(Const.Event.SHIKAKE20).ToArray(), items);
 		s.Tap("UpDownButton", "OnUpDownButton");
 		return s;
 	}
@@ -38,7 +22,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void OpenerCodeOn612OpensTheBoxOf611()
 	{
-		Scene s = Continue(new int[0]);
+		Scene s = Climb(new int[0]);
 		s.Tap("ScreenButton610", "OnScreenButton");
 		s.Tap("ScreenButton611", "OnScreenButton");
 		Assert.Equal(612, ApplicationController.nowScreenNo);
@@ -57,7 +41,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void MouseWakesTakesTheSelectedCoinAndGivesTheChampagne()
 	{
-		Scene s = Continue(new int[0], Const.Item.COIN);
+		Scene s = Climb(new int[0], Const.Item.COIN);
 		s.Touch("Nezumi");
 		s.Wait(2.5f);
 		s.Touch("Nezumi");
@@ -76,7 +60,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void OpenerOnTheZoomedChampagneOpensItAndMovesTo621()
 	{
-		Scene s = Continue(new[] { Const.Event.SHIKAKE29, Const.Event.SHIKAKE30, Const.Event.SHIKAKE32 }, Const.Item.CHAMPAGNE, Const.Item.CHAMPAGNE_AKERUMONO);
+		Scene s = Climb(new[] { Const.Event.SHIKAKE29, Const.Event.SHIKAKE30, Const.Event.SHIKAKE32 }, Const.Item.CHAMPAGNE, Const.Item.CHAMPAGNE_AKERUMONO);
 		s.Tap("ScreenButton620", "OnScreenButton");
 		s.Tap("Item", "OnItemButton", 0);
 		s.Tap("Item", "OnItemButton", 0);
@@ -95,7 +79,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void GlassesFilled3412UnlockAndTheMouseBringsAFigure()
 	{
-		Scene s = Continue(new[] { Const.Event.SHIKAKE29, Const.Event.SHIKAKE30, Const.Event.SHIKAKE32, Const.Event.SHIKAKE44 }, Const.Item.CHAMPAGNE_OPEN);
+		Scene s = Climb(new[] { Const.Event.SHIKAKE29, Const.Event.SHIKAKE30, Const.Event.SHIKAKE32, Const.Event.SHIKAKE44 }, Const.Item.CHAMPAGNE_OPEN);
 		s.Touch("Nezumi");
 		s.Wait(2.5f);						// awake: it lies down again 10 s later
 		s.Tap("ScreenButton620", "OnScreenButton");
@@ -122,7 +106,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void FiguresPinkMidoriMizuOrangeOpenTheLidOf711()
 	{
-		Scene s = Continue(new int[0], Const.Item.KIKORI1, Const.Item.KIKORI2, Const.Item.KIKORI4);
+		Scene s = Climb(new int[0], Const.Item.KIKORI1, Const.Item.KIKORI2, Const.Item.KIKORI4);
 		s.Tap("PanelWall", "OnRightButton");
 		s.Tap("ScreenButton711", "OnScreenButton");
 		Assert.Equal(712, ApplicationController.nowScreenNo);
@@ -159,7 +143,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void SelectedSawCutsTheWindowWood()
 	{
-		Scene s = Continue(new int[0], Const.Item.NOKOGIRI);
+		Scene s = Climb(new int[0], Const.Item.NOKOGIRI);
 		s.Tap("PanelWall", "OnLeftButton");
 		s.Tap("ScreenButton910", "OnScreenButton");
 		s.Tap("Screen910", "OnUseItemButton");
@@ -176,7 +160,7 @@ public class Floor2Tests : GameTest
 	[Fact]
 	public void HammerHitsMoles1468WhileUpAndTheGateGivesAFigure()
 	{
-		Scene s = Continue(new[] { Const.Event.SHIKAKE27 }, Const.Item.HAMMER);
+		Scene s = Climb(new[] { Const.Event.SHIKAKE27 }, Const.Item.HAMMER);
 		s.Tap("PanelWall", "OnLeftButton");
 		s.Tap("ScreenButton930", "OnScreenButton");
 		s.Tap("Item", "OnItemButton", 0);

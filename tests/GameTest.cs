@@ -33,6 +33,27 @@ public abstract class GameTest : IDisposable
 		return m_Scene;
 	}
 
+	/// <summary>A saved game (the game's own keys and format) with these events on and these items
+	/// held, one a slot; launched and continued.</summary>
+	protected Scene Continue(int[] events, params int[] items)
+	{
+		PlayerPrefs.path = m_Prefs;
+		char[] ev = new string('0', 50).ToCharArray(), it = new string('0', 20).ToCharArray();
+		foreach (int e in events) ev[e] = '1';
+		for (int i = 0; i < items.Length; i++) {
+			it[items[i]] = '1';
+			PlayerPrefs.SetInt("Item" + (i + 1), items[i]);
+		}
+		PlayerPrefs.SetInt(Const.PlayerPrefsKey.SaveGameOn, Const.SaveGame.DATA_ARI);
+		PlayerPrefs.SetString(Const.PlayerPrefsKey.EventInfo, new string(ev));
+		PlayerPrefs.SetString(Const.PlayerPrefsKey.ItemInfo, new string(it));
+		PlayerPrefs.Save();
+		Launch();
+		m_Scene.Tap("LoadGameButton", "OnLoadGameButton");
+		m_Scene.Wait(0.5f);
+		return m_Scene;
+	}
+
 	public void Dispose()
 	{
 		File.Delete(m_Prefs);
