@@ -102,15 +102,7 @@ namespace DG.Tweening
 
 		public Sequence Append(Tween t) { m_LastStart = m_Duration; Add(m_Duration, t); return this; }
 		public Sequence Join(Tween t) { Add(m_LastStart, t); return this; }
-		public Sequence Insert(float atPosition, Tween t) { Add(atPosition, t); return this; }
 		public Sequence AppendInterval(float interval) { m_Duration += interval; return this; }
-		public Sequence AppendCallback(TweenCallback callback)
-		{
-			Tweener t = new Tweener { m_Apply = f => { } };
-			t.m_OnComplete = callback;
-			Add(m_Duration, t);
-			return this;
-		}
 
 		internal override void Restarted()
 		{
@@ -176,8 +168,6 @@ namespace DG.Tweening
 			return Add(t);
 		}
 
-		/// <summary>Number of tweens running (host's state view).</summary>
-		public static int TotalPlayingTweens() { return s_Tweens.Count; }
 	}
 
 	public static class TweenSettingsExtensions
@@ -186,12 +176,6 @@ namespace DG.Tweening
 		public static T SetLoops<T>(this T t, int loops) where T : Tween { t.m_Loops = loops; return t; }
 		public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.m_Loops = loops; t.m_LoopType = loopType; return t; }
 		public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.m_Ease = ease; return t; }
-		public static T SetDelay<T>(this T t, float delay) where T : Tween
-		{
-			Sequence s = DOTween.Sequence();
-			s.AppendInterval(delay).Append(t);
-			return t;
-		}
 	}
 
 	public static class TweenExtensions
@@ -222,19 +206,9 @@ namespace DG.Tweening
 			return Vec(tr, duration, () => tr.localPosition, v => tr.localPosition = v, (s, f) => Vector3.LerpUnclamped(s, endValue, f));
 		}
 
-		public static Tweener DOMove(this Transform tr, Vector3 endValue, float duration, bool snapping = false)
-		{
-			return Vec(tr, duration, () => tr.position, v => tr.position = v, (s, f) => Vector3.LerpUnclamped(s, endValue, f));
-		}
-
 		public static Tweener DOLocalMoveX(this Transform tr, float endValue, float duration, bool snapping = false)
 		{
 			return Vec(tr, duration, () => tr.localPosition, v => tr.localPosition = v, (s, f) => new Vector3(s.x + (endValue - s.x) * f, tr.localPosition.y, tr.localPosition.z));
-		}
-
-		public static Tweener DOLocalMoveY(this Transform tr, float endValue, float duration, bool snapping = false)
-		{
-			return Vec(tr, duration, () => tr.localPosition, v => tr.localPosition = v, (s, f) => new Vector3(tr.localPosition.x, s.y + (endValue - s.y) * f, tr.localPosition.z));
 		}
 
 		public static Tweener DOScale(this Transform tr, Vector3 endValue, float duration)
@@ -242,21 +216,10 @@ namespace DG.Tweening
 			return Vec(tr, duration, () => tr.localScale, v => tr.localScale = v, (s, f) => Vector3.LerpUnclamped(s, endValue, f));
 		}
 
-		public static Tweener DOScale(this Transform tr, float endValue, float duration)
-		{
-			return DOScale(tr, new Vector3(endValue, endValue, endValue), duration);
-		}
-
 		/// <summary>Rotates through the euler angles (the shortest way for each axis), as DOTween's default mode.</summary>
 		public static Tweener DOLocalRotate(this Transform tr, Vector3 endValue, float duration)
 		{
 			return Vec(tr, duration, () => tr.localEulerAngles, v => tr.localRotation = Quaternion.Euler(v),
-				(s, f) => new Vector3(Mathf.LerpAngle(s.x, endValue.x, f), Mathf.LerpAngle(s.y, endValue.y, f), Mathf.LerpAngle(s.z, endValue.z, f)));
-		}
-
-		public static Tweener DORotate(this Transform tr, Vector3 endValue, float duration)
-		{
-			return Vec(tr, duration, () => tr.eulerAngles, v => tr.rotation = Quaternion.Euler(v),
 				(s, f) => new Vector3(Mathf.LerpAngle(s.x, endValue.x, f), Mathf.LerpAngle(s.y, endValue.y, f), Mathf.LerpAngle(s.z, endValue.z, f)));
 		}
 

@@ -66,7 +66,6 @@ namespace UnityEngine
 		public bool isPlaying { get { return m_Playing; } }
 		public void Play() { m_Playing = true; }
 		public void Stop() { m_Playing = false; }
-		public void PlayOneShot(AudioClip c) { m_Playing = true; }
 	}
 
 	public class Animation : Behaviour
@@ -80,7 +79,6 @@ namespace UnityEngine
 		public void CrossFade(string clip) { Play(clip); }
 		public bool IsPlaying(string clip) { return m_Clip == clip && Time.time < m_EndTime; }
 		public bool isPlaying { get { return m_Clip != null && Time.time < m_EndTime; } }
-		public string lastClip { get { return m_Clip; } }
 	}
 }
 

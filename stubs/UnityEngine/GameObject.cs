@@ -18,8 +18,6 @@ namespace UnityEngine
 		public Transform transform { get { return m_Transform; } }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -84,16 +82,6 @@ namespace UnityEngine
 
 		public T[] GetComponents<T>() { return m_Components.OfType<T>().ToArray(); }
 
-		public T GetComponentInChildren<T>()
-		{
-			foreach (GameObject g in Tree()) {
-				if (!g.activeInHierarchy) continue;
-				T t = g.GetComponent<T>();
-				if (t != null) return t;
-			}
-			return default(T);
-		}
-
 		public bool CompareTag(string t) { return tag == t; }
 
 		//=============================================================================
@@ -122,17 +110,10 @@ namespace UnityEngine
 		//=============================================================================
 		//	Find
 		//=============================================================================
-		public static GameObject Find(string name)
-		{
-			return s_All.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
-		}
-
 		public static GameObject FindWithTag(string tag)
 		{
 			return s_All.FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
 		}
-
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{

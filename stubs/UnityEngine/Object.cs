@@ -74,7 +74,6 @@ namespace UnityEngine
 		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 		public bool CompareTag(string t) { return m_GameObject.CompareTag(t); }

@@ -29,7 +29,6 @@ namespace UnityEngine
 			if (echo) Console.WriteLine(line);
 		}
 		public static void Log(object message) { Write(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-		public static void LogWarning(object message) { Write("Warning: " + message); }
 		public static void LogError(object message) { Write("Error: " + message); }
 	}
 
@@ -111,7 +110,6 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { s_Values.Remove(key); }
-		public static void DeleteAll() { s_Values.Clear(); }
 		public static void SetInt(string key, int v) { s_Values[key] = v.ToString(CultureInfo.InvariantCulture); }
 		public static void SetFloat(string key, float v) { s_Values[key] = v.ToString("R", CultureInfo.InvariantCulture); }
 		public static void SetString(string key, string v) { s_Values[key] = v; }

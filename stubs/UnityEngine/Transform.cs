@@ -50,10 +50,7 @@ namespace UnityEngine
 			rotation = q * rotation;
 		}
 
-		public void Rotate(Vector3 eulers) { m_LocalRotation = m_LocalRotation * Quaternion.Euler(eulers); }
-
 		public Transform parent { get { return m_Parent; } set { SetParent(value, true); } }
-		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
 		public int childCount { get { return m_Children.Count; } }
 		public Transform GetChild(int index) { return m_Children[index]; }
 
@@ -74,13 +71,6 @@ namespace UnityEngine
 			Host.Transitions(tree, before);
 		}
 
-		public void SetAsLastSibling()
-		{
-			if (m_Parent == null) return;
-			m_Parent.m_Children.Remove(this);
-			m_Parent.m_Children.Add(this);
-		}
-
 		public Transform Find(string path)
 		{
 			Transform t = this;
@@ -97,6 +87,5 @@ namespace UnityEngine
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta;
-		public Vector2 anchoredPosition { get { return new Vector2(localPosition.x, localPosition.y); } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
 	}
 }
