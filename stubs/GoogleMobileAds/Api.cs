@@ -36,17 +36,20 @@ namespace GoogleMobileAds.Api
 		public double Amount { get; set; }
 	}
 
-	public class InterstitialAd
+	/// <summary>What both ad kinds share: a load that succeeds unless failLoads is set, and a
+	/// Show that uses the loaded ad up.</summary>
+	public abstract class StandInAd
 	{
-		bool m_Loaded;
+		protected bool m_Loaded;
+		readonly string m_ShownLine;
 		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdOpening;
 		public event EventHandler<EventArgs> OnAdClosed;
 
-		public InterstitialAd(string adUnitId) { }
+		protected StandInAd(string shownLine) { m_ShownLine = shownLine; }
 
-		public void LoadAd(AdRequest request)
+		protected void Load()
 		{
 			m_Loaded = !AdStandIn.failLoads;
 			if (m_Loaded) OnAdLoaded?.Invoke(this, EventArgs.Empty);
@@ -60,48 +63,41 @@ namespace GoogleMobileAds.Api
 			if (!m_Loaded) return;
 			m_Loaded = false;
 			AdStandIn.shown++;
-			Debug.Log("Interstitial ad shown");
+			Debug.Log(m_ShownLine);
 			OnAdOpening?.Invoke(this, EventArgs.Empty);
+			Shown();
 			OnAdClosed?.Invoke(this, EventArgs.Empty);
 		}
+
+		protected virtual void Shown() { }
+	}
+
+	public class InterstitialAd : StandInAd
+	{
+		public InterstitialAd(string adUnitId) : base("Interstitial ad shown") { }
+
+		public void LoadAd(AdRequest request) { Load(); }
 
 		public void Destroy() { m_Loaded = false; }
 	}
 
-	public class RewardBasedVideoAd
+	public class RewardBasedVideoAd : StandInAd
 	{
 		static RewardBasedVideoAd s_Instance;
-		bool m_Loaded;
 		public static RewardBasedVideoAd Instance { get { return s_Instance ?? (s_Instance = new RewardBasedVideoAd()); } }
 
 		static RewardBasedVideoAd() { Host.onReset += () => s_Instance = null; }
+		RewardBasedVideoAd() : base("Rewarded video shown") { }
 
-		public event EventHandler<EventArgs> OnAdLoaded;
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
-		public event EventHandler<EventArgs> OnAdOpening;
 		public event EventHandler<EventArgs> OnAdStarted;
 		public event EventHandler<Reward> OnAdRewarded;
-		public event EventHandler<EventArgs> OnAdClosed;
 
-		public void LoadAd(AdRequest request, string adUnitId)
+		public void LoadAd(AdRequest request, string adUnitId) { Load(); }
+
+		protected override void Shown()
 		{
-			m_Loaded = !AdStandIn.failLoads;
-			if (m_Loaded) OnAdLoaded?.Invoke(this, EventArgs.Empty);
-			else OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" });
-		}
-
-		public bool IsLoaded() { return m_Loaded; }
-
-		public void Show()
-		{
-			if (!m_Loaded) return;
-			m_Loaded = false;
-			AdStandIn.shown++;
-			Debug.Log("Rewarded video shown");
-			OnAdOpening?.Invoke(this, EventArgs.Empty);
 			OnAdStarted?.Invoke(this, EventArgs.Empty);
 			OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
-			OnAdClosed?.Invoke(this, EventArgs.Empty);
 		}
 	}
 }
