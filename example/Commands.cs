@@ -18,11 +18,11 @@ public partial class Scene
 	}
 
 	/// <summary>A UI tap: SendMessage to the object, as the button's click would; then one frame.</summary>
-	public void Tap(string name, string method, int? arg = null)
+	public void Tap(string name, string method, object arg = null)
 	{
 		GameObject g = Find(name);
 		if (g == null) throw new ArgumentException("no active object " + name);
-		if (arg.HasValue) g.SendMessage(method, arg.Value); else g.SendMessage(method);
+		if (arg != null) g.SendMessage(method, arg); else g.SendMessage(method);
 		Host.Step(1f / 30f);
 	}
 
@@ -43,14 +43,22 @@ public partial class Scene
 		string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return true;
 		switch (w[0]) {
-			case "tap": Tap(w[1], w[2], w.Length > 3 ? int.Parse(w[3]) : (int?)null); break;
+			case "tap": Tap(w[1], w[2], w.Length > 3 ? Number(w[3]) : null); break;
 			case "touch": Touch(w[1]); break;
 			case "wait": Wait(float.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture)); break;
 			case "show": Console.Write(Show()); break;
 			case "quit": return false;
-			default: Console.WriteLine("commands: tap OBJECT METHOD [INT] | touch OBJECT | wait SECONDS | show | quit"); break;
+			default: Console.WriteLine("commands: tap OBJECT METHOD [NUMBER] | touch OBJECT | wait SECONDS | show | quit"); break;
 		}
 		return true;
+	}
+
+	/// <summary>A tap's value: an int, else a decimal number (invariant culture) as a float.</summary>
+	static object Number(string s)
+	{
+		int i;
+		if (int.TryParse(s, out i)) return i;
+		return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public void Quit()
@@ -81,6 +89,9 @@ public partial class Scene
 		sb.AppendLine("snow " + ApplicationController.snow + "  snow effects " + effects.Spawned().Count(t => t.CompareTag("EFFSnow"))
 			+ "  fire " + effects.Spawned().Count(t => t.CompareTag("EFFFire")) + "  banner " + (ADGUnitySDK.bannerShown ? "on" : "off"));
 		sb.AppendLine("texts: " + string.Join(" | ", UnityEngine.Object.FindObjectsOfType<AutoLocalization.LocalizedText>().Select(t => t.GetComponent<Text>().text)));
+		if (Debug.isDebugBuild)
+			sb.AppendLine("debug: fps " + app.m_DebugFPSText.text + "  screen " + app.m_DebugScreenText.text
+				+ "  button areas " + (ApplicationController.m_OnDispButtonArea ? "on" : "off"));
 		IReadOnlyList<string> lines = Debug.Lines;
 		for (int i = Math.Max(m_LogShown, lines.Count - 10); i < lines.Count; i++) sb.AppendLine("log: " + lines[i]);
 		m_LogShown = lines.Count;
