@@ -74,6 +74,8 @@ public class ClearButtonObj : MonoBehaviour
 			return;
 		}
 		m_OnButton = true;
+		// A tap cancels the pending review request, as m_OnButton is cleared again below.
+		StopCoroutine("CoDispReview");
 
 		GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 

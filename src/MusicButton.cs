@@ -53,9 +53,10 @@ public class MusicButton : MonoBehaviour {
         PlayerPrefs.SetInt(Const.PlayerPrefsKey.SoundOn, ApplicationController.soundOn);
         PlayerPrefs.Save();
 
-        // Keeps the menu icon in step with this toggle. FindWithTag finds only active objects, so
-        // the menu button must be active when this runs.
-        GameObject.FindWithTag("MenuMusicButton").SendMessage("SetButtonImage");
+        // Keeps the menu icon in step with this toggle. FindWithTag finds only active objects; an
+        // inactive menu button is skipped here and refreshes itself in OnEnable.
+        GameObject l_MenuMusicButtonObj = GameObject.FindWithTag("MenuMusicButton");
+        if (l_MenuMusicButtonObj != null) l_MenuMusicButtonObj.SendMessage("SetButtonImage");
         m_OnButton = false;
     }
 

@@ -91,6 +91,19 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
+	public void SoundTogglesWhileTheMenuMusicButtonIsHidden()
+	{
+		Scene s = Continue(new int[0], Const.Item.COIN);
+		s.Tap("MenuMusicButton", "OnMusicButton");
+		s.Tap("Item", "OnItemButton", 0);
+		s.Tap("Item", "OnItemButton", 0);
+		Assert.False(s.ui.m_GameButtonGroupObj.activeSelf);
+		s.Tap("MusicButton", "OnMusicButton");
+		s.Tap("MusicButton", "OnMusicButton");
+		Assert.Equal(Const.Sound.SOUND_ON, PlayerPrefs.GetInt(Const.PlayerPrefsKey.SoundOn));
+	}
+
+	[Fact]
 	public void HowToPlayPagesTurnBothWaysAndWrap()
 	{
 		Scene s = Launch();

@@ -99,6 +99,7 @@ namespace UnityEngine
 	public class Coroutine
 	{
 		internal MonoBehaviour m_Owner;
+		internal string m_Name;
 		internal Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal float m_WaitUntil;
 		internal bool m_Done;
@@ -161,9 +162,12 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = FindMethod(GetType(), methodName);
-			return StartCoroutine((IEnumerator)m.Invoke(this, null));
+			Coroutine co = StartCoroutine((IEnumerator)m.Invoke(this, null));
+			co.m_Name = methodName;
+			return co;
 		}
 
+		public void StopCoroutine(string methodName) { Host.s_Coroutines.RemoveAll(c => c.m_Owner == this && c.m_Name == methodName); }
 		public void StopCoroutine(Coroutine co) { if (co != null) { co.m_Done = true; Host.s_Coroutines.Remove(co); } }
 		public void StopAllCoroutines() { Host.s_Coroutines.RemoveAll(c => c.m_Owner == this); }
 
