@@ -1,4 +1,4 @@
-// The host's part for the hints (job 11): the watch-ads boards, the error board, the hint board with
+// The host's part for the hints: the watch-ads boards, the error board, the hint board with
 // a hint prefab per puzzle, the answer board with its answer prefabs.
 using System;
 using System.Linq;

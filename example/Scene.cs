@@ -1,7 +1,7 @@
 // The host's part: Unity would load the scene, which is not written, so this builds the scene's
 // objects in code from the game's real classes (tags, the fields the scripts read, the children
 // they Find, the prefabs, the "Effect" pool), with blank placeholders for art. Scene data that only
-// the editor held is filled in by plain rules (see DESIGN.md, "The start").
+// the editor held is filled in by plain rules.
 using System;
 using System.Collections.Generic;
 using System.Linq;

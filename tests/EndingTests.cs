@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: the escape ending (clear screen, review request, share, back to title).</summary>
+/// <summary>The escape ending (clear screen, review request, share, back to title).</summary>
 public class EndingTests : GameTest
 {
 	/// <summary>A saved game with the door's lid (event 36) and code (37) done, through the game's

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10, floor 1: fire 113/114, lock 120/122, pizza 140, snow globe 141 and weather,
+/// <summary>Floor 1: fire 113/114, lock 120/122, pizza 140, snow globe 141 and weather,
 /// 210, colours 321/322, fireplace bricks and the drawer 125.</summary>
 public class Floor1Tests : GameTest
 {

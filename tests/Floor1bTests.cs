@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10, floor 1: ladder 400, door 411-414, toolbox 423-425, sundial 510-512, shelves
+/// <summary>Floor 1: ladder 400, door 411-414, toolbox 423-425, sundial 510-512, shelves
 /// 520-528, photo 541, drawers 550/561.</summary>
 public class Floor1bTests : GameTest
 {

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10, floor 2: 611/612, the zoom board's champagne, 621, 711/712, 910, 930-932, the mouse.</summary>
+/// <summary>Floor 2: 611/612, the zoom board's champagne, 621, 711/712, 910, 930-932, the mouse.</summary>
 public class Floor2Tests : GameTest
 {
 	/// <summary>Continues a save with the ladder up (SHIKAKE20) and these events on and items held,

@@ -2,7 +2,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: hints, the watch-ads boards, the answer board, the error board; the banner.</summary>
+/// <summary>Hints, the watch-ads boards, the answer board, the error board; the banner.</summary>
 public class HintTests : GameTest
 {
 	/// <summary>In the game, with these events on: the hint button, then the watch-ads board.</summary>

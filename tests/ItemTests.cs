@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: pick up, item bar, select, use, zoom.</summary>
+/// <summary>Pick up, item bar, select, use, zoom.</summary>
 public class ItemTests : GameTest
 {
 	Scene PickUpMatch()

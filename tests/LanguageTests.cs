@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 (language at launch) and 5: the language board.</summary>
+/// <summary>The language at launch and the language board.</summary>
 public class LanguageTests : GameTest
 {
 	static string StartText(Scene s)

@@ -3,7 +3,7 @@ using UnityEngine.Audio;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 2 (over a save), 4, 6, 7 and 13: confirm, how-to-play, sound and menu boards, debug build.</summary>
+/// <summary>The new-game confirmation over a save, how-to-play, sound and menu boards, debug build.</summary>
 public class MenuTests : GameTest
 {
 	float Mixer(string name)

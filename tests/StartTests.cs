@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Audio;
 using Xunit;
 
-/// <summary>Jobs 1, 2 (first time), 3 and 8: launch, new game, continue, moving.</summary>
+/// <summary>Launch, new game, continue, moving.</summary>
 public class StartTests : GameTest
 {
 	[Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's services: Time, Debug, Application, Screen, Input, Physics,
-// PlayerPrefs (kept in a file the host names) and Resources. Host-settable where DESIGN.md says.
+// PlayerPrefs (kept in a file the host names) and Resources. The host sets the
+// debug build, the system language, the screen size and the prefs file.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
