@@ -13,7 +13,7 @@ public class ClearObj : MonoBehaviour
 	void OnEnable()
 	{
 		// Compares the stored language number with Const.Language.ARABIC, which is 11.
-		if(ApplicationController.language == (int)Const.Language.ARABIC)
+		if(ApplicationController.language == Const.Language.ARABIC)
 		{
 			m_TextObj.SetActive(false);
 			m_ARTextObj.SetActive(true);

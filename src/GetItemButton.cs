@@ -19,7 +19,7 @@ public class GetItemButton : MonoBehaviour {
     {
         // The image is visible only while the item is still untaken, so a reloaded screen hides
         // items already collected.
-        m_ItemImageObj = (GameObject)gameObject.transform.Find("ItemImage").gameObject;
+        m_ItemImageObj = gameObject.transform.Find("ItemImage").gameObject;
         if (ApplicationController.itemInfo[m_ItemNo] == Const.ItemInfo.NO_ITEM)
             m_ItemImageObj.SetActive(true);
         else

@@ -8,7 +8,7 @@ public class HintRightButton : MonoBehaviour {
 
     void OnEnable()
     {
-        GameObject rightImageObj = (GameObject)gameObject.transform.Find("RightImageObj/Image").gameObject;
+        GameObject rightImageObj = gameObject.transform.Find("RightImageObj/Image").gameObject;
         // Reset to x = -10 on every enable, so the loop always runs from -10 to 10 over 0.5 s
         // instead of resuming mid-path.
         rightImageObj.transform.localPosition = new Vector3(-10.0f, 0.0f, 0.0f);

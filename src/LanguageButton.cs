@@ -14,7 +14,7 @@ public class LanguageButton : MonoBehaviour {
         m_OnButton = true;
 
         GameObject.FindWithTag("AudioMixerController").SendMessage("PlayTapSound");
-        GameObject imageObj = (GameObject)gameObject.transform.Find("Image").gameObject;
+        GameObject imageObj = gameObject.transform.Find("Image").gameObject;
         imageObj.transform.DOPunchScale(new Vector3(0.5f, 0.5f, 0.5f), 0.2f, 1, 0) // (scale, time, vibrato, elasticity)
         .OnComplete(() =>
         {

@@ -72,8 +72,8 @@ public class Nezumi : MonoBehaviour
 		// phase or item showing.
 		InitClearProc();
 
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE31] == (int)Const.EventInfo.ON &&
-		   ApplicationController.itemInfo[(int)Const.Item.KIKORI2] == (int)Const.ItemInfo.NO_ITEM)
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE31] == Const.EventInfo.ON &&
+		   ApplicationController.itemInfo[Const.Item.KIKORI2] == Const.ItemInfo.NO_ITEM)
 		{
 			m_NezumiStatus = KIKORI_WATASU;
 			m_KikoriObj.SetActive(true);
@@ -88,8 +88,8 @@ public class Nezumi : MonoBehaviour
 
 		gameObject.transform.localPosition = new Vector3(1.512f, 4.646f, 2.745f);
 
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE29] == (int)Const.EventInfo.ON &&
-		   ApplicationController.eventInfo[(int)Const.Event.SHIKAKE30] == (int)Const.EventInfo.OFF)
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE29] == Const.EventInfo.ON &&
+		   ApplicationController.eventInfo[Const.Event.SHIKAKE30] == Const.EventInfo.OFF)
 		{
 			m_ChampagneObj.SetActive(true);
 			m_ChampagneObj.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -551,7 +551,7 @@ public class Nezumi : MonoBehaviour
 		if(m_NezumiStatus == OKITA)
 		{
 			// The coin must be the currently selected item, not merely held.
-			if(ApplicationController.itemInfo[(int)Const.Item.COIN] != (int)Const.ItemInfo.SELECT_ITEM)
+			if(ApplicationController.itemInfo[Const.Item.COIN] != Const.ItemInfo.SELECT_ITEM)
 			{
 				return;
 			}
@@ -576,7 +576,7 @@ public class Nezumi : MonoBehaviour
 		if(m_NezumiStatus == CHAMPAGNE_WATASU)
 		{
 			// Handing over only happens while the player does not already hold the champagne.
-			if(ApplicationController.itemInfo[(int)Const.Item.CHAMPAGNE] != (int)Const.ItemInfo.NO_ITEM)
+			if(ApplicationController.itemInfo[Const.Item.CHAMPAGNE] != Const.ItemInfo.NO_ITEM)
 			{
 				return;
 			}
@@ -590,7 +590,7 @@ public class Nezumi : MonoBehaviour
 		
 		if(m_NezumiStatus == KIKORI_WATASU)
 		{
-			if(ApplicationController.itemInfo[(int)Const.Item.KIKORI2] != (int)Const.ItemInfo.NO_ITEM)
+			if(ApplicationController.itemInfo[Const.Item.KIKORI2] != Const.ItemInfo.NO_ITEM)
 			{
 				return;
 			}

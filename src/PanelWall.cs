@@ -334,32 +334,32 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen100(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_100:
-			GameObject screen100 = (GameObject)Instantiate(m_Screen100Prefab);
+			GameObject screen100 = Instantiate(m_Screen100Prefab);
 			screen100.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen100.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_110:
-			GameObject screen110 = (GameObject)Instantiate(m_Screen110Prefab);
+			GameObject screen110 = Instantiate(m_Screen110Prefab);
 			screen110.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen110.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_111:
-			GameObject screen111 = (GameObject)Instantiate(m_Screen111Prefab);
+			GameObject screen111 = Instantiate(m_Screen111Prefab);
 			screen111.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen111.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_112:
-			GameObject screen112 = (GameObject)Instantiate(m_Screen112Prefab);
+			GameObject screen112 = Instantiate(m_Screen112Prefab);
 			screen112.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen112.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_113:
-			GameObject screen113 = (GameObject)Instantiate(m_Screen113Prefab);
+			GameObject screen113 = Instantiate(m_Screen113Prefab);
 			screen113.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen113.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_114:
-			GameObject screen114 = (GameObject)Instantiate(m_Screen114Prefab);
+			GameObject screen114 = Instantiate(m_Screen114Prefab);
 			screen114.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen114.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -368,28 +368,28 @@ public class PanelWall : MonoBehaviour {
 			// 121 instead, with nowScreenNo changed to match. 121 has no case of its own.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE1] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_120;
-				GameObject screen120 = (GameObject)Instantiate(m_Screen120Prefab);
+				GameObject screen120 = Instantiate(m_Screen120Prefab);
 				screen120.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen120.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_121;
-				GameObject screen121 = (GameObject)Instantiate(m_Screen121Prefab);
+				GameObject screen121 = Instantiate(m_Screen121Prefab);
 				screen121.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen121.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_122:
-			GameObject screen122 = (GameObject)Instantiate(m_Screen122Prefab);
+			GameObject screen122 = Instantiate(m_Screen122Prefab);
 			screen122.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen122.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_125:
-			GameObject screen125 = (GameObject)Instantiate(m_Screen125Prefab);
+			GameObject screen125 = Instantiate(m_Screen125Prefab);
 			screen125.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen125.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_130:
-			GameObject screen130 = (GameObject)Instantiate(m_Screen130Prefab);
+			GameObject screen130 = Instantiate(m_Screen130Prefab);
 			screen130.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen130.transform.localPosition = new Vector3(0, 0, 0);
 			// Opening 130 records SHIKAKE6 on every visit. SaveEventInfoProc is called here
@@ -397,18 +397,18 @@ public class PanelWall : MonoBehaviour {
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE6);
 			break;
 		case Const.ScreenNo.SCREEN_131:
-			GameObject screen131 = (GameObject)Instantiate(m_Screen131Prefab);
+			GameObject screen131 = Instantiate(m_Screen131Prefab);
 			screen131.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen131.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_132:
-			GameObject screen132 = (GameObject)Instantiate(m_Screen132Prefab);
+			GameObject screen132 = Instantiate(m_Screen132Prefab);
 			screen132.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen132.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE21);
 			break;
 		case Const.ScreenNo.SCREEN_133:
-			GameObject screen133 = (GameObject)Instantiate(m_Screen133Prefab);
+			GameObject screen133 = Instantiate(m_Screen133Prefab);
 			screen133.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen133.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -417,18 +417,18 @@ public class PanelWall : MonoBehaviour {
 			// opened directly without this check.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE14] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_140;
-				GameObject screen140 = (GameObject)Instantiate(m_Screen140Prefab);
+				GameObject screen140 = Instantiate(m_Screen140Prefab);
 				screen140.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen140.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_141;
-				GameObject screen141 = (GameObject)Instantiate(m_Screen141Prefab);
+				GameObject screen141 = Instantiate(m_Screen141Prefab);
 				screen141.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen141.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_141:
-			GameObject screen1411 = (GameObject)Instantiate(m_Screen141Prefab);
+			GameObject screen1411 = Instantiate(m_Screen141Prefab);
 			screen1411.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen1411.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -439,19 +439,19 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen200(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_200:
-			GameObject screen200 = (GameObject)Instantiate(m_Screen200Prefab);
+			GameObject screen200 = Instantiate(m_Screen200Prefab);
 			screen200.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen200.transform.localPosition = new Vector3(0, 0, 0);
 			SaveEventSnowman();
 			break;
 		case Const.ScreenNo.SCREEN_210:
-			GameObject screen210 = (GameObject)Instantiate(m_Screen210Prefab);
+			GameObject screen210 = Instantiate(m_Screen210Prefab);
 			screen210.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen210.transform.localPosition = new Vector3(0, 0, 0);
 			SaveEventSnowman();
 			break;
 		case Const.ScreenNo.SCREEN_220:
-			GameObject screen220 = (GameObject)Instantiate(m_Screen220Prefab);
+			GameObject screen220 = Instantiate(m_Screen220Prefab);
 			screen220.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen220.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE22);
@@ -480,18 +480,18 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen300(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_300:
-			GameObject screen300 = (GameObject)Instantiate(m_Screen300Prefab);
+			GameObject screen300 = Instantiate(m_Screen300Prefab);
 			screen300.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen300.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_310:
-			GameObject screen310 = (GameObject)Instantiate(m_Screen310Prefab);
+			GameObject screen310 = Instantiate(m_Screen310Prefab);
 			screen310.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen310.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE43);
 			break;
 		case Const.ScreenNo.SCREEN_320:
-			GameObject screen320 = (GameObject)Instantiate(m_Screen320Prefab);
+			GameObject screen320 = Instantiate(m_Screen320Prefab);
 			screen320.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen320.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -500,12 +500,12 @@ public class PanelWall : MonoBehaviour {
 			// only after that does it show 321.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE16] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_322;
-				GameObject screen3222 = (GameObject)Instantiate(m_Screen322Prefab);
+				GameObject screen3222 = Instantiate(m_Screen322Prefab);
 				screen3222.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen3222.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_321;
-				GameObject screen3211 = (GameObject)Instantiate(m_Screen321Prefab);
+				GameObject screen3211 = Instantiate(m_Screen321Prefab);
 				screen3211.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen3211.transform.localPosition = new Vector3(0, 0, 0);
 			}
@@ -517,12 +517,12 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen400(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_400:
-			GameObject screen400 = (GameObject)Instantiate(m_Screen400Prefab);
+			GameObject screen400 = Instantiate(m_Screen400Prefab);
 			screen400.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen400.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_410:
-			GameObject screen410 = (GameObject)Instantiate(m_Screen410Prefab);
+			GameObject screen410 = Instantiate(m_Screen410Prefab);
 			screen410.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen410.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -532,58 +532,58 @@ public class PanelWall : MonoBehaviour {
 			// gameplay UI, the same as case 414.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE36] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_411;
-				GameObject screen411 = (GameObject)Instantiate(m_Screen411Prefab);
+				GameObject screen411 = Instantiate(m_Screen411Prefab);
 				screen411.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen411.transform.localPosition = new Vector3(0, 0, 0);
 			} else if(ApplicationController.eventInfo[Const.Event.SHIKAKE37] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_413;
-				GameObject screen4133 = (GameObject)Instantiate(m_Screen413Prefab);
+				GameObject screen4133 = Instantiate(m_Screen413Prefab);
 				screen4133.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen4133.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				GameObject.FindWithTag("UIController").SendMessage("UnDispGamePlay");
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_414;
-				GameObject screen4144 = (GameObject)Instantiate(m_Screen414Prefab);
+				GameObject screen4144 = Instantiate(m_Screen414Prefab);
 				screen4144.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen4144.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_412:
-			GameObject screen412 = (GameObject)Instantiate(m_Screen412Prefab);
+			GameObject screen412 = Instantiate(m_Screen412Prefab);
 			screen412.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen412.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_413:
-			GameObject screen413 = (GameObject)Instantiate(m_Screen413Prefab);
+			GameObject screen413 = Instantiate(m_Screen413Prefab);
 			screen413.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen413.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_414:
 			GameObject.FindWithTag("UIController").SendMessage("UnDispGamePlay");
-			GameObject screen414 = (GameObject)Instantiate(m_Screen414Prefab);
+			GameObject screen414 = Instantiate(m_Screen414Prefab);
 			screen414.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen414.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_415:
 			// Reaching 415 shows the game-clear UI before the panel is built.
 			GameObject.FindWithTag("UIController").SendMessage("DispGameClear");
-			GameObject screen415 = (GameObject)Instantiate(m_Screen415Prefab);
+			GameObject screen415 = Instantiate(m_Screen415Prefab);
 			screen415.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen415.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_420:
-			GameObject screen420 = (GameObject)Instantiate(m_Screen420Prefab);
+			GameObject screen420 = Instantiate(m_Screen420Prefab);
 			screen420.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen420.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_421:
-			GameObject screen421 = (GameObject)Instantiate(m_Screen421Prefab);
+			GameObject screen421 = Instantiate(m_Screen421Prefab);
 			screen421.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen421.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE23);
 			break;
 		case Const.ScreenNo.SCREEN_422:
-			GameObject screen422 = (GameObject)Instantiate(m_Screen422Prefab);
+			GameObject screen422 = Instantiate(m_Screen422Prefab);
 			screen422.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen422.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -591,18 +591,18 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE25 is OFF, a request for 423 shows 424. After that it shows 423.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE25] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_424;
-				GameObject screen4244 = (GameObject)Instantiate(m_Screen424Prefab);
+				GameObject screen4244 = Instantiate(m_Screen424Prefab);
 				screen4244.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen4244.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_423;
-				GameObject screen4233 = (GameObject)Instantiate(m_Screen423Prefab);
+				GameObject screen4233 = Instantiate(m_Screen423Prefab);
 				screen4233.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen4233.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_425:
-			GameObject screen425 = (GameObject)Instantiate(m_Screen425Prefab);
+			GameObject screen425 = Instantiate(m_Screen425Prefab);
 			screen425.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen425.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -613,7 +613,7 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen500(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_500:
-			GameObject screen500 = (GameObject)Instantiate(m_Screen500Prefab);
+			GameObject screen500 = Instantiate(m_Screen500Prefab);
 			screen500.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen500.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -621,28 +621,28 @@ public class PanelWall : MonoBehaviour {
 			// Three stages: 510 while SHIKAKE8 is OFF, then 511 while SHIKAKE10 is OFF, then 512.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE8] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_510;
-				GameObject screen510 = (GameObject)Instantiate(m_Screen510Prefab);
+				GameObject screen510 = Instantiate(m_Screen510Prefab);
 				screen510.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen510.transform.localPosition = new Vector3(0, 0, 0);
 			} else if(ApplicationController.eventInfo[Const.Event.SHIKAKE10] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_511;
-				GameObject screen511 = (GameObject)Instantiate(m_Screen511Prefab);
+				GameObject screen511 = Instantiate(m_Screen511Prefab);
 				screen511.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen511.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_512;
-				GameObject screen5122 = (GameObject)Instantiate(m_Screen512Prefab);
+				GameObject screen5122 = Instantiate(m_Screen512Prefab);
 				screen5122.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen5122.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_511:
-			GameObject screen5111 = (GameObject)Instantiate(m_Screen511Prefab);
+			GameObject screen5111 = Instantiate(m_Screen511Prefab);
 			screen5111.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen5111.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_512:
-			GameObject screen512 = (GameObject)Instantiate(m_Screen512Prefab);
+			GameObject screen512 = Instantiate(m_Screen512Prefab);
 			screen512.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen512.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -650,17 +650,17 @@ public class PanelWall : MonoBehaviour {
 			// The room controller closes the shelf door each time 520 opens, before the panel is
 			// built.
 			GameObject.FindWithTag("RoomController").SendMessage("CloseTanaTobira");
-			GameObject screen520 = (GameObject)Instantiate(m_Screen520Prefab);
+			GameObject screen520 = Instantiate(m_Screen520Prefab);
 			screen520.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen520.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_521:
-			GameObject screen521 = (GameObject)Instantiate(m_Screen521Prefab);
+			GameObject screen521 = Instantiate(m_Screen521Prefab);
 			screen521.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen521.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_522:
-			GameObject screen522 = (GameObject)Instantiate(m_Screen522Prefab);
+			GameObject screen522 = Instantiate(m_Screen522Prefab);
 			screen522.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen522.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -668,18 +668,18 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE7 is OFF, a request for 523 shows 524. After that it shows 523.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE7] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_524;
-				GameObject screen524 = (GameObject)Instantiate(m_Screen524Prefab);
+				GameObject screen524 = Instantiate(m_Screen524Prefab);
 				screen524.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen524.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_523;
-				GameObject screen523 = (GameObject)Instantiate(m_Screen523Prefab);
+				GameObject screen523 = Instantiate(m_Screen523Prefab);
 				screen523.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen523.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_526:
-			GameObject screen526 = (GameObject)Instantiate(m_Screen526Prefab);
+			GameObject screen526 = Instantiate(m_Screen526Prefab);
 			screen526.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen526.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -687,28 +687,28 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE34 is OFF, a request for 527 shows 528. After that it shows 527.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE34] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_528;
-				GameObject screen5288 = (GameObject)Instantiate(m_Screen528Prefab);
+				GameObject screen5288 = Instantiate(m_Screen528Prefab);
 				screen5288.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen5288.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_527;
-				GameObject screen5277 = (GameObject)Instantiate(m_Screen527Prefab);
+				GameObject screen5277 = Instantiate(m_Screen527Prefab);
 				screen5277.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen5277.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_530:
-			GameObject screen530 = (GameObject)Instantiate(m_Screen530Prefab);
+			GameObject screen530 = Instantiate(m_Screen530Prefab);
 			screen530.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen530.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_531:
-			GameObject screen531 = (GameObject)Instantiate(m_Screen531Prefab);
+			GameObject screen531 = Instantiate(m_Screen531Prefab);
 			screen531.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen531.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_532:
-			GameObject screen532 = (GameObject)Instantiate(m_Screen532Prefab);
+			GameObject screen532 = Instantiate(m_Screen532Prefab);
 			screen532.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen532.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -716,18 +716,18 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE5 is OFF, a request for 540 shows 541. After that it shows 540.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE5] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_541;
-				GameObject screen541 = (GameObject)Instantiate(m_Screen541Prefab);
+				GameObject screen541 = Instantiate(m_Screen541Prefab);
 				screen541.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen541.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_540;
-				GameObject screen540 = (GameObject)Instantiate(m_Screen540Prefab);
+				GameObject screen540 = Instantiate(m_Screen540Prefab);
 				screen540.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen540.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_550:
-			GameObject screen550 = (GameObject)Instantiate(m_Screen550Prefab);
+			GameObject screen550 = Instantiate(m_Screen550Prefab);
 			screen550.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen550.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -735,12 +735,12 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE18 is OFF, a request for 560 shows 561. After that it shows 560.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE18] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_561;
-				GameObject screen561 = (GameObject)Instantiate(m_Screen561Prefab);
+				GameObject screen561 = Instantiate(m_Screen561Prefab);
 				screen561.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen561.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_560;
-				GameObject screen560 = (GameObject)Instantiate(m_Screen560Prefab);
+				GameObject screen560 = Instantiate(m_Screen560Prefab);
 				screen560.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen560.transform.localPosition = new Vector3(0, 0, 0);
 			}
@@ -752,12 +752,12 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen600(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_600:
-			GameObject screen600 = (GameObject)Instantiate(m_Screen600Prefab);
+			GameObject screen600 = Instantiate(m_Screen600Prefab);
 			screen600.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen600.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_610:
-			GameObject screen610 = (GameObject)Instantiate(m_Screen610Prefab);
+			GameObject screen610 = Instantiate(m_Screen610Prefab);
 			screen610.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen610.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -765,12 +765,12 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE32 is OFF, a request for 611 shows 612. After that it shows 611.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE32] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_612;
-				GameObject screen6122 = (GameObject)Instantiate(m_Screen612Prefab);
+				GameObject screen6122 = Instantiate(m_Screen612Prefab);
 				screen6122.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen6122.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_611;
-				GameObject screen6111 = (GameObject)Instantiate(m_Screen611Prefab);
+				GameObject screen6111 = Instantiate(m_Screen611Prefab);
 				screen6111.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen6111.transform.localPosition = new Vector3(0, 0, 0);
 			}
@@ -780,23 +780,23 @@ public class PanelWall : MonoBehaviour {
 			// directly.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE44] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_620;
-				GameObject screen620 = (GameObject)Instantiate(m_Screen620Prefab);
+				GameObject screen620 = Instantiate(m_Screen620Prefab);
 				screen620.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen620.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_621;
-				GameObject screen6211 = (GameObject)Instantiate(m_Screen621Prefab);
+				GameObject screen6211 = Instantiate(m_Screen621Prefab);
 				screen6211.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen6211.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_621:
-			GameObject screen621 = (GameObject)Instantiate(m_Screen621Prefab);
+			GameObject screen621 = Instantiate(m_Screen621Prefab);
 			screen621.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen621.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_630:
-			GameObject screen630 = (GameObject)Instantiate(m_Screen630Prefab);
+			GameObject screen630 = Instantiate(m_Screen630Prefab);
 			screen630.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen630.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -807,7 +807,7 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen700(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_700:
-			GameObject screen700 = (GameObject)Instantiate(m_Screen700Prefab);
+			GameObject screen700 = Instantiate(m_Screen700Prefab);
 			screen700.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen700.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -815,18 +815,18 @@ public class PanelWall : MonoBehaviour {
 			// While SHIKAKE35 is OFF, a request for 711 shows 712. After that it shows 711.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE35] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_712;
-				GameObject screen7122 = (GameObject)Instantiate(m_Screen712Prefab);
+				GameObject screen7122 = Instantiate(m_Screen712Prefab);
 				screen7122.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen7122.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_711;
-				GameObject screen7111 = (GameObject)Instantiate(m_Screen711Prefab);
+				GameObject screen7111 = Instantiate(m_Screen711Prefab);
 				screen7111.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen7111.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_712:
-			GameObject screen712 = (GameObject)Instantiate(m_Screen712Prefab);
+			GameObject screen712 = Instantiate(m_Screen712Prefab);
 			screen712.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen712.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -837,13 +837,13 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen800(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_800:
-			GameObject screen800 = (GameObject)Instantiate(m_Screen800Prefab);
+			GameObject screen800 = Instantiate(m_Screen800Prefab);
 			screen800.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen800.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE33);
 			break;
 		case Const.ScreenNo.SCREEN_810:
-			GameObject screen810 = (GameObject)Instantiate(m_Screen810Prefab);
+			GameObject screen810 = Instantiate(m_Screen810Prefab);
 			screen810.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen810.transform.localPosition = new Vector3(0, 0, 0);
 			break;
@@ -854,17 +854,17 @@ public class PanelWall : MonoBehaviour {
 	private void DispScreen900(int _buttonNo) {
 		switch(_buttonNo) {
 		case Const.ScreenNo.SCREEN_900:
-			GameObject screen900 = (GameObject)Instantiate(m_Screen900Prefab);
+			GameObject screen900 = Instantiate(m_Screen900Prefab);
 			screen900.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen900.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_910:
-			GameObject screen910 = (GameObject)Instantiate(m_Screen910Prefab);
+			GameObject screen910 = Instantiate(m_Screen910Prefab);
 			screen910.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen910.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_920:
-			GameObject screen920 = (GameObject)Instantiate(m_Screen920Prefab);
+			GameObject screen920 = Instantiate(m_Screen920Prefab);
 			screen920.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen920.transform.localPosition = new Vector3(0, 0, 0);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE24);
@@ -873,28 +873,28 @@ public class PanelWall : MonoBehaviour {
 			// Three stages: 930 while SHIKAKE40 is OFF, then 931 while SHIKAKE28 is OFF, then 932.
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE40] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_930;
-				GameObject screen930 = (GameObject)Instantiate(m_Screen930Prefab);
+				GameObject screen930 = Instantiate(m_Screen930Prefab);
 				screen930.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen930.transform.localPosition = new Vector3(0, 0, 0);
 			} else if(ApplicationController.eventInfo[Const.Event.SHIKAKE28] == Const.EventInfo.OFF) {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_931;
-				GameObject screen9311 = (GameObject)Instantiate(m_Screen931Prefab);
+				GameObject screen9311 = Instantiate(m_Screen931Prefab);
 				screen9311.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen9311.transform.localPosition = new Vector3(0, 0, 0);
 			} else {
 				ApplicationController.nowScreenNo = Const.ScreenNo.SCREEN_932;
-				GameObject screen9322 = (GameObject)Instantiate(m_Screen932Prefab);
+				GameObject screen9322 = Instantiate(m_Screen932Prefab);
 				screen9322.transform.SetParent(m_PanelWallCanvasParent, false);
 				screen9322.transform.localPosition = new Vector3(0, 0, 0);
 			}
 			break;
 		case Const.ScreenNo.SCREEN_931:
-			GameObject screen931 = (GameObject)Instantiate(m_Screen931Prefab);
+			GameObject screen931 = Instantiate(m_Screen931Prefab);
 			screen931.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen931.transform.localPosition = new Vector3(0, 0, 0);
 			break;
 		case Const.ScreenNo.SCREEN_932:
-			GameObject screen932 = (GameObject)Instantiate(m_Screen932Prefab);
+			GameObject screen932 = Instantiate(m_Screen932Prefab);
 			screen932.transform.SetParent(m_PanelWallCanvasParent, false);
 			screen932.transform.localPosition = new Vector3(0, 0, 0);
 			break;

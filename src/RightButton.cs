@@ -10,7 +10,7 @@ public class RightButton : MonoBehaviour {
     {
         // HideButton and UnHideButton depend on this reference, so they must not be sent before
         // Start has run.
-        m_RightImage = (Image)gameObject.transform.Find("Image").GetComponent<Image>();
+        m_RightImage = gameObject.transform.Find("Image").GetComponent<Image>();
     }
 
     public void OnRightButton()

@@ -78,7 +78,7 @@ public class SnowglobeController : MonoBehaviour
 	/// </summary>
 	public void InitSetSnowglobe()
 	{
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE38] == (int)Const.EventInfo.ON)
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE38] == Const.EventInfo.ON)
 		{
 			m_TableGateLObj.transform.localPosition = m_TableGateLEndPos;
 			m_TableGateRObj.transform.localPosition = m_TableGateREndPos;
