@@ -18,7 +18,7 @@ public class Answer1 : AnswerBase {
 
 	//再現開始前にgameObjectの初期値を記憶
 	override protected void BackUpGameObjectState(){
-		GameObject roomController = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject roomController = GameObject.FindWithTag("RoomController");
 
 		// Find returns null when the child name is missing, so a renamed drum makes .gameObject
 		// throw here before any page is shown.

@@ -18,7 +18,7 @@ public class Answer10 : AnswerBase {
 
 	//再現開始前にgameObjectの初期値を記憶
 	override protected void BackUpGameObjectState(){
-		GameObject roomController = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject roomController = GameObject.FindWithTag("RoomController");
 
 		// Each light and shadow pair must share an index, since the lock and unlock helpers
 		// address them by position in the arrays.

@@ -12,7 +12,7 @@ public class Answer14 : AnswerBase {
 
 	//再現開始前にgameObjectの初期値を記憶
 	override protected void BackUpGameObjectState(){
-		GameObject roomController = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject roomController = GameObject.FindWithTag("RoomController");
 
 		m_PizaObj [0] = roomController.transform.Find ("piza1").gameObject;
 		m_PizaObj [1] = roomController.transform.Find ("piza2").gameObject;

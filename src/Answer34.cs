@@ -24,7 +24,7 @@ public class Answer34 : AnswerBase {
 	//----------
 
 	protected override void BackUpGameObjectState() {
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController");
 		m_TanaATobiraLeftObj = RoomControllerObj.transform.Find("tanaAtobiraL").gameObject;
 		m_TanaATobiraRightObj = RoomControllerObj.transform.Find("tanaAtobiraR").gameObject;
 

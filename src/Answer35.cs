@@ -15,7 +15,7 @@ public class Answer35 : AnswerBase {
 	//----------
 
 	protected override void BackUpGameObjectState() {
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController");
 
 		m_KikoriObj[0] = RoomControllerObj.transform.Find("LoftUnBake/item_set_kikori_pink").gameObject;
 		m_KikoriObj[1] = RoomControllerObj.transform.Find("LoftUnBake/item_set_kikori_midori").gameObject;
@@ -32,8 +32,7 @@ public class Answer35 : AnswerBase {
 		}
 
 
-		GameObject tmpRoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		kikoriController = tmpRoomControllerObj.GetComponent<KikoriController>();
+		kikoriController = RoomControllerObj.GetComponent<KikoriController>();
 	}
 
 

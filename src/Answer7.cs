@@ -17,7 +17,7 @@ public class Answer7 : AnswerBase {
 	//----------
 
 	protected override void BackUpGameObjectState() {
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController");
 		m_TanaBTobiraLeftObj = RoomControllerObj.transform.Find("tanaBtobiraL").gameObject;
 		m_TanaBTobiraRightObj = RoomControllerObj.transform.Find("tanaBtobiraR").gameObject;
 

@@ -110,9 +110,9 @@ public class ApplicationController : MonoBehaviour {
 			// This is the time since the last sample. The FPS is refreshed every 0.5 s or more;
 			// for example, 30 frames in 0.5 s shows "60.00". m_PrevTime starts at 0, so the first
 			// sample covers the time since startup.
-			float _nowTime = Time.realtimeSinceStartup - m_PrevTime;
-			if (_nowTime >= 0.5f) {
-				m_DebugFPSText.text = (m_FrameCount / _nowTime).ToString ("f2");
+			float _elapsedTime = Time.realtimeSinceStartup - m_PrevTime;
+			if (_elapsedTime >= 0.5f) {
+				m_DebugFPSText.text = (m_FrameCount / _elapsedTime).ToString ("f2");
 				m_FrameCount = 0;
 				m_PrevTime = Time.realtimeSinceStartup;
 			}

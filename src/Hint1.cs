@@ -15,7 +15,7 @@ public class Hint1 : HintBase
 
 	protected override void BackUpGameObjectState()
 	{
-		GameObject parentObject = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject parentObject = GameObject.FindWithTag("RoomController");
 
 		// Looks up child objects by exact name under RoomController, so renaming them in the scene
 		// breaks this hint.
@@ -33,8 +33,7 @@ public class Hint1 : HintBase
 	{
 		// m_PageNo starts at 0, so the cases count pages from 1; any page outside them keeps the
 		// previous pose.
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		case 1:
 		case 2:

@@ -17,8 +17,7 @@ public class Hint10 : HintBase
 
 	protected override void SetObjectState()
 	{
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		case 3:
 			// 210 is a snowman position code, the same as the final page in Hint15 to Hint18.

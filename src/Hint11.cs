@@ -16,8 +16,7 @@ public class Hint11 : HintBase
 	protected override void SetObjectState()
 	{
 
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		case 1:
 		case 2:

@@ -16,8 +16,7 @@ public class Hint16 : HintBase
 
 	protected override void SetObjectState()
 	{
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		case 3:
 			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",200);

@@ -11,8 +11,7 @@ public class Hint17 : HintBase
 
 	protected override void SetObjectState()
 	{
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		// Steps from clear to snow to storm, then moves the snowman on pages 5 and 6.
 		case 1:

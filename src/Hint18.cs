@@ -15,8 +15,7 @@ public class Hint18 : HintBase
 
 	protected override void SetObjectState()
 	{
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		case 4:
 			ApplicationController.snow = Const.Snow.HARE;

@@ -10,7 +10,7 @@ public class Hint19 : HintBase
 	//-----------------------------------------------------------------------------
 	protected override void BackUpGameObjectState()
 	{
-		GameObject parentObject = GameObject.FindWithTag("RoomController").gameObject;
+		GameObject parentObject = GameObject.FindWithTag("RoomController");
 
 		m_DanroParts1Obj = parentObject.transform.Find("item_set_danro_parts1").gameObject;
 		m_DanroParts2Obj = parentObject.transform.Find("item_set_danro_parts2").gameObject;

@@ -43,8 +43,7 @@ public class Hint28 : HintBase
 
 	protected override void SetObjectState()
 	{
-		int index = m_PageNo + 1;
-		switch(index)
+		switch(m_PageNo + 1)
 		{
 		// The hammer is shown only on page 2; pages 1 and 3 hide it.
 		case 1:

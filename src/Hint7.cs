@@ -19,7 +19,7 @@ public class Hint7 : HintBase
 	protected override void BackUpGameObjectState()
 	{
 		//オブジェクト情報保存
-		GameObject roomController = GameObject.FindWithTag ("RoomController").gameObject;
+		GameObject roomController = GameObject.FindWithTag ("RoomController");
 		// Looked up by name under the RoomController object; a missing child makes this line throw
 		// before anything is backed up.
 		m_TanaBTobiraLeftObj = roomController.transform.Find ("tanaBtobiraL").gameObject;

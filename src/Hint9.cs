@@ -15,10 +15,10 @@ public class Hint9 : HintBase
 		m_SnowBK = ApplicationController.snow;
 		ApplicationController.snow =  Const.Snow.HARE;
 	
-		SnowglobeController snowControler = GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController> ();
+		SnowglobeController snowController = GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController> ();
 		// DispSnow is called after the snow value changes, so the room shows the hint's snow at
 		// once.
-		snowControler.DispSnow();
+		snowController.DispSnow();
 	}
 	
 	//============================================================
@@ -41,8 +41,8 @@ public class Hint9 : HintBase
 	protected override void RestoreGameObject()
 	{
 		ApplicationController.snow = m_SnowBK;
-		SnowglobeController snowControler = GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController> ();
-		snowControler.DispSnow();
+		SnowglobeController snowController = GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController> ();
+		snowController.DispSnow();
 
 		// The snowman returns to the pose for the current screen, not to a stored pose.
 		GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", ApplicationController.nowScreenNo);

@@ -255,8 +255,8 @@ public class HintBase : MonoBehaviour
 		//サウンド
 		GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 		
-		GameObject anserImage = m_AnswerButtonObj.transform.Find ("AnswerImageObj").gameObject;
-		anserImage.transform.DOPunchScale (new Vector3 (0.5f, 0.5f, 0.5f), 0.1f, 1, 0.0f)
+		GameObject answerImage = m_AnswerButtonObj.transform.Find ("AnswerImageObj").gameObject;
+		answerImage.transform.DOPunchScale (new Vector3 (0.5f, 0.5f, 0.5f), 0.1f, 1, 0.0f)
 			.OnComplete(() => {
 				// Debug builds open the answer board directly; other builds open the watch-ads
 				// answer board.

@@ -41,7 +41,7 @@ public class KikoriController : MonoBehaviour {
 	private float			m_FutaAngle;
 	private Tween			m_FutaTween;		// killed if the lid is opened again mid-way
 
-	public delegate void onOpenFuraComplete();
+	public delegate void onOpenFutaComplete();
 
 	//=============================================================================
 	//	Init
@@ -110,7 +110,7 @@ public class KikoriController : MonoBehaviour {
 	//=============================================================================
 	//	Lid
 	//=============================================================================
-	public void OpenFuta(onOpenFuraComplete callback)
+	public void OpenFuta(onOpenFutaComplete callback)
 	{
 		Init();
 		GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");

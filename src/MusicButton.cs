@@ -55,8 +55,8 @@ public class MusicButton : MonoBehaviour {
 
         // Keeps the menu icon in step with this toggle. FindWithTag finds only active objects; an
         // inactive menu button is skipped here and refreshes itself in OnEnable.
-        GameObject l_MenuMusicButtonObj = GameObject.FindWithTag("MenuMusicButton");
-        if (l_MenuMusicButtonObj != null) l_MenuMusicButtonObj.SendMessage("SetButtonImage");
+        GameObject menuMusicButtonObj = GameObject.FindWithTag("MenuMusicButton");
+        if (menuMusicButtonObj != null) menuMusicButtonObj.SendMessage("SetButtonImage");
         m_OnButton = false;
     }
 

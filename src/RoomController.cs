@@ -236,7 +236,7 @@ public class RoomController : MonoBehaviour {
 		SetMadonoIta();
 		GlassOsakeController glass_osake_controller = gameObject.GetComponent<GlassOsakeController>();
 		glass_osake_controller.InitSetGlassOsake();
-		GameObject.FindWithTag("Nezumi").gameObject.SendMessage("SetNezumi");
+		GameObject.FindWithTag("Nezumi").SendMessage("SetNezumi");
 		KikoriController kikori_controller = gameObject.GetComponent<KikoriController>();
 		kikori_controller.InitSetKikori();
 		SetDoorFuta();

@@ -12,7 +12,7 @@ public class Screen412 : MonoBehaviour {
 		m_ScreenButtonObj.SetActive(false);
 		
 		// ドアのフタを開ける（コールバック登録）
-		RoomController l_RoomController = GameObject.FindWithTag("RoomController").gameObject.GetComponent<RoomController>();
+		RoomController l_RoomController = GameObject.FindWithTag("RoomController").GetComponent<RoomController>();
 		// SHIKAKE36 is saved and the next button shown only after the lid finishes opening.
 		l_RoomController.OpenDoorFuta(OpenFutaCallback);
 	}

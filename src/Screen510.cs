@@ -23,8 +23,8 @@ public class Screen510 : MonoBehaviour {
 		GameObject audioMixerConObj = GameObject.FindWithTag("AudioMixerController");
 		audioMixerConObj.SendMessage("PlayHidokeiSound");
 
-		HidokeiController hidokeiConCon = GameObject.FindWithTag("RoomController").GetComponent<HidokeiController>();
-		hidokeiConCon.SetHidokeiBo();
+		HidokeiController hidokeiCon = GameObject.FindWithTag("RoomController").GetComponent<HidokeiController>();
+		hidokeiCon.SetHidokeiBo();
 
 		// The rod is removed from the inventory before the room's sundial model shows it.
 		ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE8);

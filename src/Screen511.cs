@@ -69,7 +69,7 @@ public class Screen511 : MonoBehaviour {
 		m_OnTurn = true;
 		ApplicationController.onMoveLock = true;
 
-		HidokeiController hidokeiCon = GameObject.FindWithTag("RoomController").gameObject.GetComponent<HidokeiController>();
+		HidokeiController hidokeiCon = GameObject.FindWithTag("RoomController").GetComponent<HidokeiController>();
 		hidokeiCon.TurnHidokei(_buttonNo, TurnHidokeiCallback);
 	}
 	void TurnHidokeiCallback()

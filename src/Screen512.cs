@@ -10,7 +10,7 @@ public class Screen512 : MonoBehaviour {
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE42] == Const.EventInfo.OFF) {
 			m_GetItemButtonObj.SetActive(false);
 
-			HidokeiController hidokeiCon = GameObject.FindWithTag("RoomController").gameObject.GetComponent<HidokeiController>();
+			HidokeiController hidokeiCon = GameObject.FindWithTag("RoomController").GetComponent<HidokeiController>();
 			hidokeiCon.OpenHidokei(OpenHidokeiCallback);
 		} else {
 			m_GetItemButtonObj.SetActive(true);

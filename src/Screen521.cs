@@ -29,7 +29,6 @@ public class Screen521 : MonoBehaviour {
 		GameObject audioMixerConObj = GameObject.FindWithTag("AudioMixerController");
 		audioMixerConObj.SendMessage("PlayNejiSound");
 
-		GameObject roomConObj2 = GameObject.FindWithTag("RoomController");
-		roomConObj2.SendMessage("SetShashintate");
+		GameObject.FindWithTag("RoomController").SendMessage("SetShashintate");
 	}
 }

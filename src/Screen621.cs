@@ -104,7 +104,7 @@ public class Screen621 : MonoBehaviour {
 			ApplicationController.SaveEventInfoProc( CONST_EVENT_NO );
 
 			//---- Ending Direction ----//
-			GameObject.FindWithTag( "Nezumi" ).gameObject.SendMessage( "KikoriDouzo" );
+			GameObject.FindWithTag( "Nezumi" ).SendMessage( "KikoriDouzo" );
 
 		}
 		else {

@@ -15,9 +15,9 @@ public class Screen711 : MonoBehaviour {
 		m_GetItemButtonObj.SetActive( false );
 
 		//---- Kikori Anime ----//
-		KikoriController	kikoriController			= GameObject.FindWithTag( "RoomController" ).gameObject.GetComponent<KikoriController>();
+		KikoriController	kikoriController			= GameObject.FindWithTag( "RoomController" ).GetComponent<KikoriController>();
 		// The callback is the only place the button turns back on.
-		kikoriController.OpenFuta( new KikoriController.onOpenFuraComplete ( this.OpenFutaCallback ) );
+		kikoriController.OpenFuta( OpenFutaCallback );
 
 	}
 

@@ -176,7 +176,7 @@ public class Screen712 : MonoBehaviour {
 		GameObject.FindWithTag( "AudioMixerController" ).SendMessage( "PlayButtonTapSound" );
 
 		//---- Kikori ----//
-		KikoriController	kikoriController			= GameObject.FindWithTag( "RoomController" ).gameObject.GetComponent<KikoriController>();
+		KikoriController	kikoriController			= GameObject.FindWithTag( "RoomController" ).GetComponent<KikoriController>();
 		kikoriController.SetKikori( m_UpPos, ApplicationController.shikake35Pass );
 	}
 

@@ -15,7 +15,7 @@ public class SnowmanController : MonoBehaviour
     {
         // Needs an object tagged RoomController with a child named okinaMadogarasu; if either is
         // missing this throws at startup.
-        m_GarasuObj = GameObject.FindWithTag("RoomController").gameObject.transform.Find("okinaMadogarasu").gameObject;
+        m_GarasuObj = GameObject.FindWithTag("RoomController").transform.Find("okinaMadogarasu").gameObject;
     }
 
     private void DispSnowman()

@@ -115,10 +115,10 @@ public class UIController : MonoBehaviour {
 		GameObject.FindWithTag("RoomController").SendMessage("SetTitle");
 		
 		// Fixed camera pose and field of view for the title view.
-		GameObject win = Camera.main.gameObject;
-		win.transform.localPosition = new Vector3 (0 , 10 , 35);
-		win.transform.localRotation = Quaternion.Euler (new Vector3 (0, -90, 0));
-		win.GetComponent<Camera> ().fieldOfView = 90;
+		GameObject cameraObj = Camera.main.gameObject;
+		cameraObj.transform.localPosition = new Vector3 (0 , 10 , 35);
+		cameraObj.transform.localRotation = Quaternion.Euler (new Vector3 (0, -90, 0));
+		cameraObj.GetComponent<Camera> ().fieldOfView = 90;
 		
 		GameObject.FindWithTag("PanelWall").SendMessage("ClearScreen");
 		
@@ -155,11 +155,11 @@ public class UIController : MonoBehaviour {
 		m_TitleImageObj.SetActive (false);
 		
 		//delete title snow
-		GameObject[] sonwObjs = GameObject.FindGameObjectsWithTag ("EFFSnow");
+		GameObject[] snowObjs = GameObject.FindGameObjectsWithTag ("EFFSnow");
 		
 		// Every tagged object goes back to the pool. With none present, nothing happens.
-		for (int i = 0; i < sonwObjs.Length; i++) {
-			PathologicalGames.PoolManager.Pools["Effect"].Despawn(sonwObjs[i].transform);
+		for (int i = 0; i < snowObjs.Length; i++) {
+			PathologicalGames.PoolManager.Pools["Effect"].Despawn(snowObjs[i].transform);
 		}
 		
 		m_TitleUIObj.SetActive (false);

@@ -21,7 +21,7 @@ public class ZoomItemBoard : MonoBehaviour {
 	/// Called by SendMessage right after instantiation, so it runs before Start.
 	/// </summary>
 	void DispItem(ZoomItemInfo _info){
-		GameplayController gs = GameObject.FindWithTag ("GameController").gameObject.GetComponent<GameplayController> ();
+		GameplayController gs = GameObject.FindWithTag ("GameController").GetComponent<GameplayController> ();
 		m_ItemImage.sprite = gs.GetItemImage (_info.itemNo);
 
 		// Each board is a new instance, so every other item keeps the prefab size without a reset.
@@ -54,7 +54,7 @@ public class ZoomItemBoard : MonoBehaviour {
 		// The item state is left unchanged, so every tap while this item is zoomed repeats this.
 		if(ApplicationController.itemInfo[Const.Item.SHASHIN] == Const.ItemInfo.ZOOM_ITEM){
 
-			GameplayController gs = GameObject.FindWithTag ("GameController").gameObject.GetComponent<GameplayController> ();
+			GameplayController gs = GameObject.FindWithTag ("GameController").GetComponent<GameplayController> ();
 			m_ItemImage.sprite = gs.GetItemImage (Const.Item.SHASHIN_URA);
 			
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE4);
@@ -73,7 +73,7 @@ public class ZoomItemBoard : MonoBehaviour {
 		// State is saved before the image and the item store are updated.
 		ApplicationController.SaveItemInfoProc ();
 		
-		GameplayController gs = GameObject.FindWithTag ("GameController").gameObject.GetComponent<GameplayController> ();
+		GameplayController gs = GameObject.FindWithTag ("GameController").GetComponent<GameplayController> ();
 		m_ItemImage.sprite = gs.GetItemImage(_afterItem);
 		
 		// item store
