@@ -30,7 +30,7 @@ public class Answer16 : AnswerBase {
 		switch (pageNo) {
 		case 1:
 			//プレイヤー位置情報を変更
-			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", 210);
+			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", Const.ScreenNo.SCREEN_210);
 			break;
 		default:
 			break;

@@ -18,7 +18,7 @@ public class Answer18 : AnswerBase {
 		GameObject.FindWithTag ("RoomController").GetComponent<SnowglobeController> ().DispSnow ();
 
 		//スノーマン非表示
-		GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", 210);
+		GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", Const.ScreenNo.SCREEN_210);
 		
 	}
 

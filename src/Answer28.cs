@@ -31,7 +31,7 @@ public class Answer28 : AnswerBase {
 		m_MoguraObj [7] = roomController.transform.Find ("LoftUnBake/mogura8").gameObject;
 		m_MoguraObj [8] = roomController.transform.Find ("LoftUnBake/mogura9").gameObject;
 		//表示しているモグラなら、箱に戻す
-		if (ApplicationController.nowScreenNo == 931) {
+		if (ApplicationController.nowScreenNo == Const.ScreenNo.SCREEN_931) {
 			for (int i = 0; i < m_MoguraObj.Length; i++) {
 				m_MoguraObj [i].SendMessage ("EndMoguraTataki");
 			}
@@ -46,7 +46,7 @@ public class Answer28 : AnswerBase {
 	override protected void RestoreGameObject(){
 		// StartUpDown is sent only on screen 931, where EndMoguraTataki stopped them.
 		m_HammerObj.SetActive (m_HammerStatus);
-		if (ApplicationController.nowScreenNo == 931) {
+		if (ApplicationController.nowScreenNo == Const.ScreenNo.SCREEN_931) {
 			for (int i = 0; i < m_MoguraObj.Length; i++) {
 				m_MoguraObj [i].SendMessage ("StartUpDown");
 			}

@@ -6,7 +6,7 @@ using DG.Tweening;
 /// Base for a paged hint: m_PageObj and m_ScreenNo are parallel arrays indexed by m_PageNo,
 /// starting at page 0.
 /// </summary>
-public class AnswerBase : UnityEngine.MonoBehaviour {
+public class AnswerBase : MonoBehaviour {
 
 	public GameObject[] m_PageObj = new GameObject[2];
 	public int[] m_ScreenNo = new int[2];

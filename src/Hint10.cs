@@ -20,8 +20,8 @@ public class Hint10 : HintBase
 		switch(m_PageNo + 1)
 		{
 		case 3:
-			// 210 is a snowman position code, the same as the final page in Hint15 to Hint18.
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",210);
+			// The snowman stands as on screen 210, the same as the final page in Hint15 to Hint18.
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

@@ -25,10 +25,10 @@ public class Hint15 : HintBase
 			GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController>().DispSnow();
 			break;
 		case 4:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",200);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_200);
 			break;
 		case 5:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",210);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

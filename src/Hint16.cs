@@ -19,10 +19,10 @@ public class Hint16 : HintBase
 		switch(m_PageNo + 1)
 		{
 		case 3:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",200);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_200);
 			break;
 		case 4:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",210);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

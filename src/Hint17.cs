@@ -28,10 +28,10 @@ public class Hint17 : HintBase
 			GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController>().DispSnow();
 			break;
 		case 5:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",200);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_200);
 			break;
 		case 6:
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",210);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

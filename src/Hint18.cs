@@ -24,7 +24,7 @@ public class Hint18 : HintBase
 		case 5:
 			ApplicationController.snow = Const.Snow.ARASHI;
 			GameObject.FindWithTag("RoomController").GetComponent<SnowglobeController>().DispSnow();
-			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",210);
+			GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

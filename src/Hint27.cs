@@ -3,9 +3,6 @@ using UnityEngine;
 public class Hint27 : HintBase
 {
 	private int m_FloorBK;
-	public Hint27()
-	{
-	}
 	//-----------------------------------------------------------------------------
 	protected override void BackUpGameObjectState()
 	{
@@ -13,7 +10,7 @@ public class Hint27 : HintBase
 		// Switches to floor 2 and moves the snowman to position 900 for this hint; both are undone
 		// on restore.
 		ApplicationController.floor = 2;
-		GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",900);
+		GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_900);
 	}
 
 	protected override void SetObjectState()

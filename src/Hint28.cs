@@ -6,15 +6,12 @@ public class Hint28 : HintBase
 	private GameObject	m_HammerObj;
 	private bool		m_HammerStatus;
 	private GameObject[]	m_MoguraObj = new GameObject[9];
-	public Hint28()
-	{
-	}
 	//-----------------------------------------------------------------------------
 	protected override void BackUpGameObjectState()
 	{
 		m_FloorBK = ApplicationController.floor;
 		ApplicationController.floor = 2;
-		GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",900);
+		GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",Const.ScreenNo.SCREEN_900);
 
 		GameObject parentObject = GameObject.FindWithTag("RoomController");
 		m_HammerObj = parentObject.transform.Find("LoftUnBake/mogura_tataki_hammer").gameObject;
@@ -31,7 +28,7 @@ public class Hint28 : HintBase
 		m_MoguraObj[8] = parentObject.transform.Find("LoftUnBake/mogura9").gameObject;
 		// On screen 931 the whack-a-mole animation is stopped during the hint and restarted in
 		// RestoreGameObject.
-		if(ApplicationController.nowScreenNo == 931)
+		if(ApplicationController.nowScreenNo == Const.ScreenNo.SCREEN_931)
 		{
 			for(int i=0;i<m_MoguraObj.Length;i++)
 			{
@@ -61,7 +58,7 @@ public class Hint28 : HintBase
 		ApplicationController.floor = m_FloorBK;
 		GameObject.FindWithTag("Snowman").SendMessage("SetSnowmanPos",ApplicationController.nowScreenNo);
 		m_HammerObj.SetActive(m_HammerStatus);
-		if(ApplicationController.nowScreenNo == 931)
+		if(ApplicationController.nowScreenNo == Const.ScreenNo.SCREEN_931)
 		{
 			for(int i=0;i<m_MoguraObj.Length;i++)
 			{

@@ -17,7 +17,7 @@ public class Hint40 : HintBase
 		// Floor is set before the snowman moves so SetSnowmanPos 900 runs with floor 2 in effect.
 		ApplicationController.floor = 2;
 
-		GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", 900);
+		GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", Const.ScreenNo.SCREEN_900);
 	}
 	
 	//============================================================

@@ -28,10 +28,10 @@ public class Hint9 : HintBase
 		// Pages 1 and 2 place the snowman at poses 200 and 210; other pages leave it where it is.
 		switch (m_PageNo + 1) {
 		case 1:
-			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", 200);
+			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", Const.ScreenNo.SCREEN_200);
 			break;
 		case 2:
-			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", 210);
+			GameObject.FindWithTag ("Snowman").SendMessage ("SetSnowmanPos", Const.ScreenNo.SCREEN_210);
 			break;
 		}
 	}

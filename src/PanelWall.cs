@@ -232,7 +232,7 @@ public class PanelWall : MonoBehaviour {
 	/// Every scene change goes through here. When onMoveLock is set the request is dropped with no
 	/// side effects, so the current panel, the screen numbers and the floor all stay as they were.
 	/// </summary>
-	private void OnScreenButton(int _buttonNo) {
+	private void OnScreenButton(int _screenNo) {
 		if(ApplicationController.onMoveLock) return;
 		// The old panel is removed before the new one is built. Destroy only takes effect at the
 		// end of the frame, so for that frame both panels sit under the parent.
@@ -246,10 +246,10 @@ public class PanelWall : MonoBehaviour {
 		// beforeScreenNo takes the requested number of the previous scene, not a variant chosen
 		// for it, because the Disp methods below may still overwrite nowScreenNo.
 		ApplicationController.beforeScreenNo = ApplicationController.nowScreenNo;
-		ApplicationController.nowScreenNo = _buttonNo;
+		ApplicationController.nowScreenNo = _screenNo;
 		// Floor comes from the requested number, so asking for 600 gives floor 2 and asking for
 		// 599 gives floor 1. No variant swap crosses the 600 line, so the result is the same.
-		if(_buttonNo >= Const.ScreenNo.SCREEN_600) {
+		if(_screenNo >= Const.ScreenNo.SCREEN_600) {
 			ApplicationController.floor = 2;
 		} else {
 			ApplicationController.floor = 1;
@@ -258,13 +258,13 @@ public class PanelWall : MonoBehaviour {
 		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", false);
 		// Below 500 goes to the 100–400 dispatcher and the rest to the 500–900 one. A number above
 		// 999 builds no panel, but background and snow still run for it.
-		if(_buttonNo < Const.ScreenNo.SCREEN_500) {
-			DispScreen1to4(_buttonNo);
+		if(_screenNo < Const.ScreenNo.SCREEN_500) {
+			DispScreen1to4(_screenNo);
 		} else {
-			DispScreen5to9(_buttonNo);
+			DispScreen5to9(_screenNo);
 		}
 
-		// This reads nowScreenNo, not _buttonNo, so the background and snowman follow the variant
+		// This reads nowScreenNo, not _screenNo, so the background and snowman follow the variant
 		// that was actually shown. For example, a request for 321 can end up showing 322.
 		SetHaikei(ApplicationController.nowScreenNo);
 
@@ -301,38 +301,38 @@ public class PanelWall : MonoBehaviour {
 	/// Each range bound is inclusive, for example 199 still goes to the 100 group. Any number from
 	/// 400 to 499 falls through to DispScreen400.
 	/// </summary>
-	private void DispScreen1to4(int _buttonNo) {
-		if(_buttonNo <= Const.ScreenNo.SCREEN_199) {
-			DispScreen100(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_299) {
-			DispScreen200(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_399) {
-			DispScreen300(_buttonNo);
+	private void DispScreen1to4(int _screenNo) {
+		if(_screenNo <= Const.ScreenNo.SCREEN_199) {
+			DispScreen100(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_299) {
+			DispScreen200(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_399) {
+			DispScreen300(_screenNo);
 		} else {
-			DispScreen400(_buttonNo);
+			DispScreen400(_screenNo);
 		}
 	}
 
 	/// <summary>
 	/// A number above 999 matches no branch, so no panel is built.
 	/// </summary>
-	private void DispScreen5to9(int _buttonNo) {
-		if(_buttonNo <= Const.ScreenNo.SCREEN_599) {
-			DispScreen500(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_699) {
-			DispScreen600(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_799) {
-			DispScreen700(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_899) {
-			DispScreen800(_buttonNo);
-		} else if(_buttonNo <= Const.ScreenNo.SCREEN_999) {
-			DispScreen900(_buttonNo);
+	private void DispScreen5to9(int _screenNo) {
+		if(_screenNo <= Const.ScreenNo.SCREEN_599) {
+			DispScreen500(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_699) {
+			DispScreen600(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_799) {
+			DispScreen700(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_899) {
+			DispScreen800(_screenNo);
+		} else if(_screenNo <= Const.ScreenNo.SCREEN_999) {
+			DispScreen900(_screenNo);
 		}
 	}
 
 	//100番台
-	private void DispScreen100(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen100(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_100:
 			GameObject screen100 = Instantiate(m_Screen100Prefab);
 			screen100.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -436,8 +436,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//200番台
-	private void DispScreen200(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen200(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_200:
 			GameObject screen200 = Instantiate(m_Screen200Prefab);
 			screen200.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -477,8 +477,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//300番台
-	private void DispScreen300(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen300(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_300:
 			GameObject screen300 = Instantiate(m_Screen300Prefab);
 			screen300.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -514,8 +514,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//400番台
-	private void DispScreen400(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen400(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_400:
 			GameObject screen400 = Instantiate(m_Screen400Prefab);
 			screen400.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -610,8 +610,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//500番台
-	private void DispScreen500(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen500(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_500:
 			GameObject screen500 = Instantiate(m_Screen500Prefab);
 			screen500.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -749,8 +749,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//600番台
-	private void DispScreen600(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen600(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_600:
 			GameObject screen600 = Instantiate(m_Screen600Prefab);
 			screen600.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -804,8 +804,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//700番台
-	private void DispScreen700(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen700(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_700:
 			GameObject screen700 = Instantiate(m_Screen700Prefab);
 			screen700.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -834,8 +834,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//800番台
-	private void DispScreen800(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen800(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_800:
 			GameObject screen800 = Instantiate(m_Screen800Prefab);
 			screen800.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -851,8 +851,8 @@ public class PanelWall : MonoBehaviour {
 	}
 
 	//900番台
-	private void DispScreen900(int _buttonNo) {
-		switch(_buttonNo) {
+	private void DispScreen900(int _screenNo) {
+		switch(_screenNo) {
 		case Const.ScreenNo.SCREEN_900:
 			GameObject screen900 = Instantiate(m_Screen900Prefab);
 			screen900.transform.SetParent(m_PanelWallCanvasParent, false);
@@ -920,7 +920,7 @@ public class PanelWall : MonoBehaviour {
 	private void SetHaikei1to4(int _screenNo) {
 		if(_screenNo <= Const.ScreenNo.SCREEN_199) {	//100番台
 			// Screen 130 raises Haikei1 to y 9.3, where the usual 100-range value is 5.3.
-			if(_screenNo == 130) {
+			if(_screenNo == Const.ScreenNo.SCREEN_130) {
 				m_Haikei1Obj.transform.localPosition = new Vector3(-4.5f, 9.3f, -21.6f);
 				m_Haikei1Obj.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 0f, 270f));
 			} else {
@@ -935,7 +935,7 @@ public class PanelWall : MonoBehaviour {
 		} else if(_screenNo <= Const.ScreenNo.SCREEN_399) {	//300番台
 			m_Haikei2Obj.transform.localPosition = new Vector3(-17.8f, 5.27f, 9.3f);
 			m_Haikei2Obj.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 0f, 0f));
-		} else if(_screenNo == 410) {	//400番台
+		} else if(_screenNo == Const.ScreenNo.SCREEN_410) {	//400番台
 			m_Haikei1Obj.transform.localPosition = new Vector3(5f, 8.48f, 17.6f);
 			m_Haikei1Obj.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 0f, 90f));
 		} else {
@@ -951,10 +951,10 @@ public class PanelWall : MonoBehaviour {
 	/// </summary>
 	private void SetHaikei5to9(int _screenNo) {
 		if(_screenNo <= Const.ScreenNo.SCREEN_599) {	//500番台
-			if(_screenNo == 530) {
+			if(_screenNo == Const.ScreenNo.SCREEN_530) {
 				m_Haikei1Obj.transform.localPosition = new Vector3(-4.5f, 9.32f, -21.6f);
 				m_Haikei1Obj.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 0f, 270f));
-			} else if(_screenNo == 532) {
+			} else if(_screenNo == Const.ScreenNo.SCREEN_532) {
 				m_Haikei1Obj.transform.localPosition = new Vector3(-4.5f, 15.23f, -21.6f);
 				m_Haikei1Obj.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 0f, 270f));
 			} else {

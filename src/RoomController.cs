@@ -527,7 +527,7 @@ public class RoomController : MonoBehaviour {
 			// When all four bricks are placed the event is saved and the back button retargets
 			// screen 125; this fires again on every later call.
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE19);
-			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", 125);
+			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", Const.ScreenNo.SCREEN_125);
 		}
 	}
 

@@ -14,6 +14,6 @@ public class Screen110 : MonoBehaviour {
 		{
 			return;
 		}
-		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 125);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", Const.ScreenNo.SCREEN_125);
 	}
 }

@@ -5,9 +5,9 @@ public class Screen112 : MonoBehaviour {
 	void Start () {
 		// When the player arrived from screen 130, the back button is pointed there instead of its
 		// default target.
-		if(ApplicationController.beforeScreenNo == 130)
+		if(ApplicationController.beforeScreenNo == Const.ScreenNo.SCREEN_130)
 		{
-			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", 130);
+			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", Const.ScreenNo.SCREEN_130);
 		}
 	}
 

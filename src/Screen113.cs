@@ -39,6 +39,6 @@ public class Screen113 : MonoBehaviour {
 
 	public void OnHintButton()
 	{
-		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 114);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", Const.ScreenNo.SCREEN_114);
 	}
 }

@@ -8,13 +8,13 @@ public class Screen133 : MonoBehaviour {
 	void Start()
 	{
 		// パネル戻るボタン設定
-		if (ApplicationController.beforeScreenNo == 110)
+		if (ApplicationController.beforeScreenNo == Const.ScreenNo.SCREEN_110)
 		{
-			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", 110);			
+			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", Const.ScreenNo.SCREEN_110);			
 		}
-		else if (ApplicationController.beforeScreenNo == 112)
+		else if (ApplicationController.beforeScreenNo == Const.ScreenNo.SCREEN_112)
 		{
-			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", 112);
+			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", Const.ScreenNo.SCREEN_112);
 		}
 	}
 

@@ -76,9 +76,9 @@ public class Screen141 : MonoBehaviour {
 		// 雪切り替え
 		ApplicationController.snow++;
 		// Snow cycles through 0, 1, 2, then back to 0.
-		if (ApplicationController.snow > 2)
+		if (ApplicationController.snow > Const.Snow.ARASHI)
 		{
-			ApplicationController.snow = 0;
+			ApplicationController.snow = Const.Snow.HARE;
 		}
 		
 		// 雪オブジェクト切り替え

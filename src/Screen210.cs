@@ -32,9 +32,9 @@ public class Screen210 : MonoBehaviour {
 		}
 
 		// パネル戻るボタン設定
-		if (ApplicationController.beforeScreenNo == 100)
+		if (ApplicationController.beforeScreenNo == Const.ScreenNo.SCREEN_100)
 		{
-			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", 100);			
+			GameObject.FindWithTag("PanelWall").SendMessage("SetBackButton", Const.ScreenNo.SCREEN_100);			
 		}
 	}
 }

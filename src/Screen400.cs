@@ -12,7 +12,7 @@ public class Screen400 : MonoBehaviour {
 		if (ApplicationController.eventInfo[Const.Event.SHIKAKE20] == Const.EventInfo.ON)
 		{
 			// 梯子出現済みの場合は、画面を移動する
-			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 600);
+			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", Const.ScreenNo.SCREEN_600);
 		}
 		else if (ApplicationController.itemInfo[Const.Item.KAIHEI_BO] == Const.ItemInfo.SELECT_ITEM)
 		{

@@ -15,7 +15,7 @@ public class Screen411 : MonoBehaviour {
 			GameObject.FindWithTag("GameController").SendMessage("DeleteItem", Const.Item.LAST_KEY);
 			
 			// 次の画面を表示する
-			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 412);
+			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", Const.ScreenNo.SCREEN_412);
 		}
 		else
 		{

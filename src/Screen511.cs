@@ -7,8 +7,7 @@ public class Screen511 : MonoBehaviour {
 	bool m_OnTurn;
 
 	/// <summary>
-	/// Event number 10 is used both as the solved flag and as the required value for the second
-	/// dial.
+	/// Event number of this lock, used as its solved flag.
 	/// </summary>
 	const int CONST_EVENT_NO = 10;
 
@@ -33,7 +32,7 @@ public class Screen511 : MonoBehaviour {
 		}
 		// The dials must be set to 5, 10 and 1.
 		if(ApplicationController.shikake10Pass[0] == 5 &&
-		   ApplicationController.shikake10Pass[1] == CONST_EVENT_NO &&
+		   ApplicationController.shikake10Pass[1] == 10 &&
 		   ApplicationController.shikake10Pass[2] == 1) {
 			GameObject uiConObj = GameObject.FindWithTag("UIController");
 			uiConObj.SendMessage("UnlockLockImage");

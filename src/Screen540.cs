@@ -22,7 +22,7 @@ public class Screen540 : MonoBehaviour {
 		//---- Get Item Button OFF ----//
 		m_GetItemButtonObj.SetActive( false );
 
-		//---- Laod Hikidashi ----//
+		//---- Load Hikidashi ----//
 		m_RoomUnBake			= GameObject.FindWithTag( "RoomController" );
 		// Holds onto the shared room object so OnDestroy can put it back at its closed position.
 		m_HikidashiObj			= m_RoomUnBake.transform.Find( "tanaDhikidashi1GRP" ).gameObject;

@@ -21,7 +21,7 @@ public class Screen550 : MonoBehaviour {
 		//---- Get Item Button OFF ----//
 		m_GetItemButtonObj.SetActive( false );
 
-		//---- Laod Hikidashi ----//
+		//---- Load Hikidashi ----//
 		m_RoomUnBake			= GameObject.FindWithTag( "RoomController" );
 		// Kept so OnDestroy can put this drawer back at its origin.
 		m_HikidashiObj			= m_RoomUnBake.transform.Find( "tanaDhikidashi2GRP" ).gameObject;

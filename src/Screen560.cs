@@ -22,7 +22,7 @@ public class Screen560 : MonoBehaviour {
 		//---- Get Item Button OFF ----//
 		m_GetItemButtonObj.SetActive( false );
 
-		//---- Laod Hikidashi ----//
+		//---- Load Hikidashi ----//
 		m_RoomUnBake			= GameObject.FindWithTag( "RoomController" );
 		// The same object is looked up again in Screen561, which finds its L/R buttons under it.
 		m_HikidashiObj			= m_RoomUnBake.transform.Find( "tanaDhikidashi3GRP" ).gameObject;

@@ -68,11 +68,11 @@ public class Screen561 : MonoBehaviour {
 		}
 
 		//--- Confirm Angou ----//
-		if( 	(m_AngoTBL[0] == 1)
-			&&	(m_AngoTBL[1] == 2)
-			&&	(m_AngoTBL[2] == 2)
-			&&	(m_AngoTBL[3] == 2)
-			&&	(m_AngoTBL[4] == 1)
+		if( 	(m_AngoTBL[0] == CONST_LEFT)
+			&&	(m_AngoTBL[1] == CONST_RIGHT)
+			&&	(m_AngoTBL[2] == CONST_RIGHT)
+			&&	(m_AngoTBL[3] == CONST_RIGHT)
+			&&	(m_AngoTBL[4] == CONST_LEFT)
 		) {
 
 			//---- UI ----//

@@ -57,13 +57,13 @@ public class Screen712 : MonoBehaviour {
 			// Finds the single lifted slot; defaults to 0 only if none, which CheckUpPos rules out
 			// here.
 			for( int i = 0; i < m_UpPos.Length; i++ ) {
-				if( m_UpPos[i] != 0 ) {
+				if( m_UpPos[i] != KIKORI_NASHI ) {
 					sPos			= i;
 					break;
 				}
 			}
 			ApplicationController.shikake35Pass[sPos]		= m_UpPos[sPos];
-			m_UpPos[sPos]				= 0;
+			m_UpPos[sPos]				= KIKORI_NASHI;
 			SetKikori();
 		}
 	}
@@ -106,10 +106,10 @@ public class Screen712 : MonoBehaviour {
 	}
 
 	bool CheckUpPos() {
-		if( 	(m_UpPos[0] == 0)
-			&&	(m_UpPos[1] == 0)
-			&&	(m_UpPos[2] == 0)
-			&&	(m_UpPos[3] == 0) ) {
+		if( 	(m_UpPos[0] == KIKORI_NASHI)
+			&&	(m_UpPos[1] == KIKORI_NASHI)
+			&&	(m_UpPos[2] == KIKORI_NASHI)
+			&&	(m_UpPos[3] == KIKORI_NASHI) ) {
 			return false;
 		}
 		return true;
@@ -131,14 +131,14 @@ public class Screen712 : MonoBehaviour {
 		//---- Set Pos ----//
 		if( CheckUpPos() == false ) {
 			// Empty slot: place the selected figure item. Occupied: lift its figure.
-			if( ApplicationController.shikake35Pass[_buttonNo] == 0 ) {
+			if( ApplicationController.shikake35Pass[_buttonNo] == KIKORI_NASHI ) {
 				//---- Set Item ----//
 				SetItemKikori( _buttonNo );
 			}
 			else {
 				// Lifting is not saved; only drops and placements below persist.
 				m_UpPos[_buttonNo]			= ApplicationController.shikake35Pass[_buttonNo];
-				ApplicationController.shikake35Pass[_buttonNo]	= 0;
+				ApplicationController.shikake35Pass[_buttonNo]	= KIKORI_NASHI;
 				SetKikori();
 			}
 		}
@@ -146,7 +146,7 @@ public class Screen712 : MonoBehaviour {
 			//---- Get Up Position ----//
 			int		sPos		= 0;
 			for( int i = 0; i < m_UpPos.Length; i++ ) {
-				if( m_UpPos[i] != 0 ) {
+				if( m_UpPos[i] != KIKORI_NASHI ) {
 					sPos			= i;
 					break;
 				}
@@ -154,17 +154,17 @@ public class Screen712 : MonoBehaviour {
 
 			// An empty slot takes the lifted figure; an occupied one swaps it back into the lifted
 			// figure's original slot.
-			if( ApplicationController.shikake35Pass[_buttonNo] == 0 ) {
+			if( ApplicationController.shikake35Pass[_buttonNo] == KIKORI_NASHI ) {
 				ApplicationController.shikake35Pass[_buttonNo]	= m_UpPos[sPos];
-				m_UpPos[sPos]				= 0;
+				m_UpPos[sPos]				= KIKORI_NASHI;
 			}
 			else {
 				int		swap			= ApplicationController.shikake35Pass[_buttonNo];
 				ApplicationController.shikake35Pass[_buttonNo]	= m_UpPos[sPos];
-				// sPos is the slot the lifted figure came from; it was set to 0 on lift, so it is
+				// sPos is the slot the lifted figure came from; it was emptied on lift, so it is
 				// free to take the swapped figure.
 				ApplicationController.shikake35Pass[sPos]		= swap;
-				m_UpPos[sPos]			= 0;
+				m_UpPos[sPos]			= KIKORI_NASHI;
 			}
 			SaveShikake35Pass();
 			SetKikori();

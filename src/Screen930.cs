@@ -21,7 +21,7 @@ public class Screen930 : MonoBehaviour {
 		ApplicationController.SaveEventInfoProc( Const.Event.SHIKAKE40 );
 
 		//---- Choki Screen Jump ----//
-		GameObject.FindWithTag( "PanelWall" ).SendMessage( "OnScreenButton", 931 );
+		GameObject.FindWithTag( "PanelWall" ).SendMessage( "OnScreenButton", Const.ScreenNo.SCREEN_931 );
 	}
 
 

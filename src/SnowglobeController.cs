@@ -94,7 +94,7 @@ public class SnowglobeController : MonoBehaviour
 	
 	/// <summary>
 	/// Rebuilds the weather from ApplicationController.snow. Everything is reset to clear first, so
-	/// any value besides SNOW or SNOWSTORM leaves the world clear.
+	/// any value besides YUKI or ARASHI leaves the world clear.
 	/// </summary>
 	public void DispSnow()
 	{

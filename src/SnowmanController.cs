@@ -95,7 +95,7 @@ public class SnowmanController : MonoBehaviour
     {
         // Screen 210 hides the window pane and uses a larger scale with shifted positions; every
         // other screen number takes the else branch and shows the pane again.
-        if (_screenNo == 210)
+        if (_screenNo == Const.ScreenNo.SCREEN_210)
         {
             m_GarasuObj.SetActive(false);
 
@@ -129,7 +129,7 @@ public class SnowmanController : MonoBehaviour
     }
     void SetSnowmanYuki(int _screenNo)
     {
-        if (_screenNo == 210)
+        if (_screenNo == Const.ScreenNo.SCREEN_210)
         {
             m_GarasuObj.SetActive(false);
 
@@ -160,7 +160,7 @@ public class SnowmanController : MonoBehaviour
     }
     void SetSnowmanArashi(int _screenNo)
     {
-        if (_screenNo == 210)
+        if (_screenNo == Const.ScreenNo.SCREEN_210)
         {
             m_GarasuObj.SetActive(false);
 
